@@ -1,0 +1,43 @@
+using System;
+
+namespace Assist
+{
+    public partial class SiteArrays
+    {
+        /**
+        * Does the URL contain a string in the disallow array list?
+        */
+        private bool foundIn_disallow_url(string dstr, bool gamblingDebugMode,
+            bool debugMode)
+        {
+            var blnRetVal = false;
+            string strProcName = "foundIn_disallow_url";
+            string strErrLoc = "subProcedureName";
+            string strErrLine = "0";
+            try
+            {
+                foreach (string value in this.disallow_array_url)
+                {
+                    // Lowering both sides makes the match ignore letter case; the first fragment
+                    // found anywhere in the address returns true at once.
+                    var temp = dstr.ToLower();
+
+                    if (temp.IndexOf(value.ToLower()) > -1)
+                    {
+                        return true;
+                    }
+                }
+            }
+            catch (Exception exd)
+            {
+                // Any exception is reported here and the method then falls through to return
+                // false, so a failed check does not decline the address.
+                errorTrappper.errTrap(moduleName, strProcName, strErrLoc,
+                    strErrLine, exd.Message, exd.HResult.ToString(),
+                    "none");
+            }
+
+            return blnRetVal;
+        }
+    }
+}

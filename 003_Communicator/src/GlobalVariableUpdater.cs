@@ -1,0 +1,10 @@
+namespace Communicator
+{
+    class GlobalVariableUpdater
+    {
+        public void update_workPathDoubleBS(string newValue)
+        {
+            GlobalVariables.workPathDoubleBS = newValue;
+        }
+    }
+}
