@@ -3,7 +3,7 @@ namespace Begin
     class InternalConfig
     {
         //very important to ensure this is false on deployment:
-        static bool icTestMode = false;
+        public static bool icTestMode = false;
 
         /// <summary>
         /// Test mode is on whenever the error trapper finds its live report file, even when

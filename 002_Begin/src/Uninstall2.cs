@@ -10,6 +10,7 @@ namespace Begin
     {
         private readonly ErrorTrappper errorTrappper = new ErrorTrappper();
         private readonly string moduleName = "GB_Registry";
+        private readonly GlobalFunctions globalFunctions = new GlobalFunctions();
 
         public void installUninstall2(bool debugMode)
         {
@@ -19,7 +20,7 @@ namespace Begin
             try
             {
 
-                string targetDirectory = GetCommonAppDataPath() + "\\WebCRM2";
+                string targetDirectory = globalFunctions.getCommonAppDataPath() + "\\WebCRM2";
                 string destinationFile = Path.Combine(targetDirectory, "uninstall2.exe");
                 string sourceFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "uninstall2.exe");
 
@@ -39,7 +40,7 @@ namespace Begin
                         if (File.Exists(sourceFile))
                         {
                             // Check if the file doesn't exist in the target location or if the one in the target location is older
-                            if (!File.Exists(destinationFile) || CompareFileVersion(sourceFile, destinationFile) > 0)
+                            if (!File.Exists(destinationFile) || globalFunctions.compareFileVersion(sourceFile, destinationFile) > 0)
                             {
                                 // If an older version exists, remove it
                                 if (File.Exists(destinationFile))
