@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -9,6 +10,16 @@ namespace Tests
     /// </summary>
     static class Forms
     {
+        /// <summary>
+        /// Shows the window with the synchronization context that Application.Run would give it, so
+        /// that the programs' awaits come back to it while pumpUntil pumps.
+        /// </summary>
+        internal static void show(Form form)
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            form.Show();
+        }
+
         /// <summary>Pumps the window's messages until done() holds or the time is up.</summary>
         internal static bool pumpUntil(Func<bool> done, int milliseconds = 10000)
         {

@@ -17,8 +17,12 @@ namespace Settings
             return icDebugMode;
         }
 
-        public static bool testURL = false;
-        public static string testUrlAddress = "http://192.168.20.4";
+        /// <summary>
+        /// Send LmsUpdate and LmsCeaseProtectionMsg to testUrlAddress instead of the vendor's
+        /// servers; both are set in settings.exe.config (Properties.Settings).
+        /// </summary>
+        public static bool testURL = Properties.Settings.Default.testURL;
+        public static string testUrlAddress = Properties.Settings.Default.testUrlAddress;
         public static bool newSkin = false;
         public static bool bypassPassword = false;
 

@@ -12,5 +12,23 @@ namespace Settings.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool testURL {
+            get {
+                return ((bool)(this["testURL"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://192.168.20.4")]
+        public string testUrlAddress {
+            get {
+                return ((string)(this["testUrlAddress"]));
+            }
+        }
     }
 }
