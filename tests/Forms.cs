@@ -50,6 +50,7 @@ namespace Tests
             {
                 Registry.LocalMachine.DeleteSubKeyTree(subkey, false);
             }
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\ProtectTID", false);
         }
     }
 }

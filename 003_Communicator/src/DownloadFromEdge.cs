@@ -44,9 +44,9 @@ namespace Communicator
             {
                 // Launch failures are passed to the error trapper only in debug mode, so in normal
                 // mode a failed start is neither shown nor saved to the registry.
-                if (internalConfig.icDebugMode)
+                if (internalConfig.get_icDebugMode())
                 {
-                    errorTrappper.errorTrappper(internalConfig.icDebugMode, moduleName, procedureName, subProcedureName, errorLine, myErr.Message, myErr.HResult.ToString(), optional);
+                    errorTrappper.errorTrappper(internalConfig.get_icDebugMode(), moduleName, procedureName, subProcedureName, errorLine, myErr.Message, myErr.HResult.ToString(), optional);
                 }
                 
             }
@@ -89,7 +89,7 @@ namespace Communicator
             {
                 // Unlike the launch method, errors here are always recorded, and shown only when
                 // debug mode is on.
-                errorTrappper.errorTrappper(internalConfig.icDebugMode, moduleName, procedureName, subProcedureName, errorLine, myErr.Message, myErr.HResult.ToString(), optional);
+                errorTrappper.errorTrappper(internalConfig.get_icDebugMode(), moduleName, procedureName, subProcedureName, errorLine, myErr.Message, myErr.HResult.ToString(), optional);
             }
         }
     }

@@ -68,7 +68,7 @@ namespace Communicator
 
             // This uses the debugMode field set by setDebugMode, not the show argument. Each call
             // overwrites rememberGenErr, so only the latest error is kept.
-            registry.saveString(debugMode,ic.serverMode, GlobalVariables.workPathDoubleBS, @"HKEY_CURRENT_USER", @"Software\ProtectTID", "rememberGenErr", ex);
+            registry.saveString(debugMode,ic.get_serverMode(), GlobalVariables.workPathDoubleBS, @"HKEY_CURRENT_USER", @"Software\ProtectTID", "rememberGenErr", ex);
 
 
         }
