@@ -50,7 +50,10 @@ namespace Tests
             {
                 Registry.LocalMachine.DeleteSubKeyTree(subkey, false);
             }
-            Registry.CurrentUser.DeleteSubKeyTree(@"Software\ProtectTID", false);
+            foreach (string subkey in new[] { @"Software\ProtectTID", @"Software\gbassist", @"Control Panel\Accessibility\SoundSentry" })
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(subkey, false);
+            }
         }
     }
 }

@@ -406,7 +406,7 @@ namespace Assist
                         File.AppendAllText(@"C:\temp\AllOpenWindows.txt", "title: $" + title + "$" + Environment.NewLine);
                     }
 
-                    int  indexOf_browser = siteArrays.foundIn_browser_array(debugMode: allDebugMode, str: title);
+                    int  indexOf_browser = siteArrays.foundIn_browser_array(debugMode: allDebugMode, title: title);
 
                     if (indexOf_browser > -1)  {
 

@@ -1,8 +1,39 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace Assist {
     public partial class SiteArrays {
+        private ErrorTrappper errorTrappper = new ErrorTrappper();
+        private string moduleName = "SiteArrays";
+
+        /***
+         * START of arrays, filled by the load procedures
+         ***/
+        private List<string> browser_array = new List<string>();
+        private List<TitleObject> disallow_array = new List<TitleObject>();
+        private List<string> allow_array = new List<string>();
+        private List<string> disallow_array_url = new List<string>();
+        private List<string> allow_array_url = new List<string>();
+        private List<string> disallow_array_steamMarket = new List<string>();
+        private List<string> disallow_array_stock = new List<string>();
+        private List<string> disallow_array_bitcoin = new List<string>();
+        private List<string> blockNow_array = new List<string>();
+        private List<IpAddressObject> ipAddressObjectArray = new List<IpAddressObject>();
+        private List<string> disallow_array_gamblingProgramOrUnknown = new List<string>();
+        private List<string> allow_array_gamblingProgramOrUnknown = new List<string>();
+        private List<string> titleCaseSensitiveShutdown_array = new List<string>();
+        private List<string> procSdCaseSensEquals = new List<string>();
+        private List<string> procSdCaseInsensContains = new List<string>();
+
+        // Set by loadArrays when the user has chosen to block these pages, after their lists have
+        // loaded.
+        private bool block_Stock = false;
+        private bool block_bitcoin = false;
+        /***
+         * END of arrays
+         ***/
+
         /***
          * START of initial setup
          ***/
@@ -19,6 +50,9 @@ namespace Assist {
 
                 load_disallow(debugMode);
                 load_allow(debugMode);
+
+                load_disallow_url(debugMode);
+                load_allow_url(debugMode);
 
                 load_disallow_steamMarket(debugMode);
 
@@ -118,6 +152,77 @@ namespace Assist {
 
             return allowedThrough;
         } /* end allowedThroughArrays_gamblingProgramOrUnknown */
+        public bool allowedThroughPrimaryArrays(string url, bool gamblingDebugMode, bool debugMode, bool blockSteamMarket, int indexOf_browser) {
+            // This defaults to true, so an exception anywhere below lets the window stay, as in
+            // allowedThroughArrays_gamblingProgramOrUnknown.
+            bool allowedThrough = true;
+
+            string subProcedureName = "allowedThroughPrimaryArrays";
+
+            try {
+                // The page's own title is the part before the browser's name, so that the name,
+                // such as "Google Chrome", never matches a list entry.
+                string pageTitle = url.Substring(0, indexOf_browser);
+
+                // Each block list is let through only by its own allow list, where it has one;
+                // the stock and bitcoin lists count only when the user chose to block them.
+                string reportCode = "";
+                if (foundIn_disallow(pageTitle, gamblingDebugMode, debugMode) && !foundIn_allow(pageTitle, gamblingDebugMode, debugMode)) {
+                    reportCode = "sr1";
+                } else if (!allowedThroughArrays_url(pageTitle, gamblingDebugMode, debugMode)) {
+                    reportCode = "sr2";
+                } else if (foundIn_blockNow(pageTitle, gamblingDebugMode, debugMode)) {
+                    reportCode = "sr3";
+                } else if (block_Stock && foundIn_disallow_stock(pageTitle, gamblingDebugMode, debugMode)) {
+                    reportCode = "sr4";
+                } else if (block_bitcoin && foundIn_disallow_bitcoin(pageTitle, gamblingDebugMode, debugMode)) {
+                    reportCode = "sr5";
+                } else if (blockSteamMarket && foundIn_disallow_steamMarket(pageTitle, gamblingDebugMode, debugMode)) {
+                    reportCode = "sr7";
+                } else if (foundIn_connectedSite(pageTitle, debugMode)) {
+                    reportCode = "sr8";
+                } /* end if */
+
+                if (!reportCode.Equals("")) {
+                    if (gamblingDebugMode) {
+                        System.Windows.Forms.MessageBox.Show("SiteArrays->allowedThroughPrimaryArrays->false: " + reportCode + " " + url);
+                    } /* end if (gamblingDebugMode) */
+
+                    sendReport(debugMode, url, reportCode);
+
+                    return false;
+                } /* end if */
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  "none");
+            } /* end catch */
+
+            return allowedThrough;
+        } /* end allowedThroughPrimaryArrays */
+
+        /// <summary>
+        /// Keeps a report of a blocked window, as JSON with its code, the window's title and this
+        /// machine's local address, under Assist's error key; each report replaces the last.
+        /// </summary>
+        public void sendReport(bool debugMode, string text, string code) {
+            string subProcedureName = "sendReport";
+
+            try {
+                GB_Json gB_Json = new GB_Json();
+                gB_Json.add_name_valuePair("code", code);
+                gB_Json.add_name_valuePair("text", text);
+                gB_Json.add_name_valuePair("localIP", new GB_IP_Address().getLocal_IP_Address());
+                gB_Json.surroundAsObject();
+
+                GB_Registry gB_Registry = new GB_Registry();
+                gB_Registry.saveString(InternalConfig.errTrap_HkeyType, InternalConfig.errTrap_regSubkey, "rememberReport", gB_Json.stringStore);
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  "none");
+            } /* end catch */
+        } /* end sendReport */
         /***
          * END of allowedThrough check
          ***/
@@ -181,6 +286,65 @@ namespace Assist {
 
             return foundIn_allow_gamblingProgramOrUnknown;
         } /* end foundIn_allow_gamblingProgramOrUnknown */
+
+        private bool foundIn_allow_url(string dstr, bool gamblingDebugMode, bool debugMode) {
+            string subProcedureName = "foundIn_allow_url";
+
+            try {
+                // The same case-insensitive substring rule as foundIn_disallow_url.
+                foreach (string s in allow_array_url) {
+                    if (dstr.ToLower().IndexOf(s.ToLower()) > -1) {
+                        return true;
+                    } /* end if */
+                } /* end foreach */
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  "none");
+            } /* end catch */
+
+            return false;
+        } /* end foundIn_allow_url */
+
+        private bool foundIn_blockNow(string dstr, bool gamblingDebugMode, bool debugMode) {
+            string subProcedureName = "foundIn_blockNow";
+
+            try {
+                // These are blocked whatever the allow lists say.
+                foreach (string s in blockNow_array) {
+                    if (dstr.ToLower().IndexOf(s.ToLower()) > -1) {
+                        return true;
+                    } /* end if */
+                } /* end foreach */
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  "none");
+            } /* end catch */
+
+            return false;
+        } /* end foundIn_blockNow */
+
+        private bool foundIn_connectedSite(string pageTitle, bool debugMode) {
+            string subProcedureName = "foundIn_connectedSite";
+
+            try {
+                // A listed site's title is generic ("Home", "Games"), so it counts only while this
+                // machine is connected to the host listed with it. The title must match exactly.
+                ConnectedDomains connectedDomains = new ConnectedDomains();
+                foreach (IpAddressObject site in ipAddressObjectArray) {
+                    if (site.title.Equals(pageTitle) && connectedDomains.isHostEntryFound(debugMode, site.host)) {
+                        return true;
+                    } /* end if */
+                } /* end foreach */
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  "none");
+            } /* end catch */
+
+            return false;
+        } /* end foundIn_connectedSite */
         /***
          * END of foundIn check
          ***/
@@ -192,6 +356,128 @@ namespace Assist {
         /***
          * START of array load procedures
          ***/
+        private bool checkBlockStock(bool debugMode) {
+            return userChoseToBlock(debugMode, "blockStock");
+        } /* end checkBlockStock */
+
+        private bool checkBlockBitcoin(bool debugMode) {
+            return userChoseToBlock(debugMode, "blockBitcoin");
+        } /* end checkBlockBitcoin */
+
+        private bool userChoseToBlock(bool debugMode, string option) {
+            string subProcedureName = "userChoseToBlock";
+
+            try {
+                // The user's choices lie beside the product's other options under
+                // HKEY_CLASSES_ROOT\.nyx, shifted as those are; "1" means block.
+                GB_Registry gB_Registry = new GB_Registry();
+                return gB_Registry.decryptedEntryValue(debugMode, option).Trim().Equals("1");
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  option);
+            } /* end catch */
+
+            return false;
+        } /* end userChoseToBlock */
+
+        private void addTo_ipAddressObjectArray(bool debugMode, string title, string host) {
+            string subProcedureName = "addTo_ipAddressObjectArray";
+
+            try {
+                ipAddressObjectArray.Add(new IpAddressObject(title, host));
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  host);
+            } /* end catch */
+        } /* end addTo_ipAddressObjectArray */
+
+        private void load_disallow(bool debugMode) {
+            string subProcedureName = "load_disallow";
+
+            try {
+                // Page titles of gambling sites. An exact-match entry counts only at the start of
+                // the title, so a brand is not caught inside an unrelated page's title.
+                disallow_array.Add(new TitleObject("casino", false));
+                disallow_array.Add(new TitleObject("poker", false));
+                disallow_array.Add(new TitleObject("roulette", false));
+                disallow_array.Add(new TitleObject("blackjack", false));
+                disallow_array.Add(new TitleObject("sportsbook", false));
+                disallow_array.Add(new TitleObject("sports betting", false));
+                disallow_array.Add(new TitleObject("slots", false));
+                disallow_array.Add(new TitleObject("bingo", false));
+                disallow_array.Add(new TitleObject("bet365", true));
+                disallow_array.Add(new TitleObject("ladbrokes", true));
+                disallow_array.Add(new TitleObject("William Hill", true));
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  "none");
+            } /* end catch */
+        } /* end load_disallow */
+
+        private void load_disallow_steamMarket(bool debugMode) {
+            string subProcedureName = "load_disallow_steamMarket";
+
+            try {
+                // The Steam market's pages, where skins are bought and sold for gambling.
+                disallow_array_steamMarket.Add("Steam Community Market");
+                disallow_array_steamMarket.Add("steamcommunity.com/market");
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  "none");
+            } /* end catch */
+        } /* end load_disallow_steamMarket */
+
+        private void load_disallow_stock(bool debugMode) {
+            string subProcedureName = "load_disallow_stock";
+
+            try {
+                disallow_array_stock.Add("stock market");
+                disallow_array_stock.Add("stock trading");
+                disallow_array_stock.Add("day trading");
+                disallow_array_stock.Add("forex");
+                disallow_array_stock.Add("binary options");
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  "none");
+            } /* end catch */
+        } /* end load_disallow_stock */
+
+        private void load_disallow_bitcoin(bool debugMode) {
+            string subProcedureName = "load_disallow_bitcoin";
+
+            try {
+                disallow_array_bitcoin.Add("bitcoin");
+                disallow_array_bitcoin.Add("crypto exchange");
+                disallow_array_bitcoin.Add("coinbase");
+                disallow_array_bitcoin.Add("binance");
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  "none");
+            } /* end catch */
+        } /* end load_disallow_bitcoin */
+
+        private void load_blockNow(bool debugMode) {
+            string subProcedureName = "load_blockNow";
+
+            try {
+                // Sites blocked whatever the allow lists say.
+                blockNow_array.Add("jackpot city");
+                blockNow_array.Add("spin palace");
+                blockNow_array.Add("stake.com");
+                blockNow_array.Add("fanduel");
+            } /* end try */ catch (Exception ex) {
+                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                  "0", ex.Message, ex.HResult.ToString(),
+                  "none");
+            } /* end catch */
+        } /* end load_blockNow */
+
         private void load_disallow_array_gamblingProgramOrUnknown(bool debugMode) {
             string subProcedureName = "load_disallow_array_gamblingProgramOrUnknown";
 
