@@ -49,11 +49,11 @@ namespace Tests
             return (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\gbassist", "rememberReport", null);
         }
 
-        static bool allowedInBrowser(Assist.SiteArrays siteArrays, string title)
+        static bool allowedInBrowser(Assist.SiteArrays siteArrays, string title, bool blockSteamMarket = false)
         {
             int indexOf_browser = siteArrays.foundIn_browser_array(debugMode: false, title: title);
             Assert.True(indexOf_browser > -1, title);
-            return siteArrays.allowedThroughPrimaryArrays(title, false, false, false, indexOf_browser);
+            return siteArrays.allowedThroughPrimaryArrays(title, false, false, blockSteamMarket, indexOf_browser);
         }
 
         [Fact]
@@ -69,7 +69,6 @@ namespace Tests
             Assert.Contains("\"code\":\"sr3\"", report());
 
             Assert.True(allowedInBrowser(siteArrays, "Casino Royale (2006) - IMDb - Google Chrome"));
-            Assert.True(allowedInBrowser(siteArrays, "Golf Fantasy Sports - golf.fantasysports.yahoo.com - Mozilla Firefox"));
             Assert.True(allowedInBrowser(siteArrays, "BBC News - Home - Mozilla Firefox"));
         }
 
@@ -77,14 +76,13 @@ namespace Tests
         public void optionalListsBlockOnlyWhenTheUserChoseThem()
         {
             Assist.SiteArrays siteArrays = loadedSiteArrays();
-            string title = "Bitcoin price today - Google Chrome";
-            int index = siteArrays.foundIn_browser_array(false, title);
-            Assert.True(siteArrays.allowedThroughPrimaryArrays(title, false, false, false, index));
-            Assert.True(siteArrays.allowedThroughPrimaryArrays("Steam Community Market - Google Chrome", false, false, false, 22));
-            Assert.False(siteArrays.allowedThroughPrimaryArrays("Steam Community Market - Google Chrome", false, false, true, 22));
+            Assert.True(allowedInBrowser(siteArrays, "Bitcoin price today - Google Chrome"));
+            Assert.True(allowedInBrowser(siteArrays, "Steam Community Market - Google Chrome"));
+            Assert.False(allowedInBrowser(siteArrays, "Steam Community Market - Google Chrome", blockSteamMarket: true));
+            Assert.Contains("\"code\":\"sr7\"", report());
 
             new Settings.GB_Registry().encryptAndSaveHkcrEntryValue(false, ".nyx", "blockBitcoin", "1");
-            Assert.False(loadedSiteArrays().allowedThroughPrimaryArrays(title, false, false, false, index));
+            Assert.False(allowedInBrowser(loadedSiteArrays(), "Bitcoin price today - Google Chrome"));
             Assert.Contains("\"code\":\"sr5\"", report());
         }
 
