@@ -223,11 +223,17 @@ namespace Tests
                 Assert.True(Forms.pumpUntil(() => File.Exists(settingsLog)));
                 Assert.Equal("settings.exe ran with: " + title, File.ReadAllText(settingsLog).Trim());
 
-                for (int i = 6; i <= 30; i++) blockedTick();
+                for (int i = 6; i <= 30; i++)
+                {
+                    blockedTick();
+                    if (i % 5 == 0)
+                    {
+                        Assert.True(Forms.pumpUntil(() => File.ReadAllLines(settingsLog).Length == i / 5));
+                    }
+                }
                 Assert.False(File.Exists(shutdownLog));
                 blockedTick();
                 Assert.Single(File.ReadAllLines(shutdownLog));
-                Assert.True(Forms.pumpUntil(() => File.ReadAllLines(settingsLog).Length == 6));
             }
         }
 
