@@ -55,8 +55,8 @@ namespace Assist
 
         void readChoice(bool debugMode)
         {
-            GB_Registry gB_Registry = new GB_Registry();
-            blockSteamMarket = gB_Registry.decryptedEntryValue(debugMode, "blockSteamMarket").Trim().Equals("1");
+            SiteArrays siteArrays = new SiteArrays();
+            blockSteamMarket = siteArrays.userChoseToBlock(debugMode, "blockSteamMarket");
         }
     }
 }

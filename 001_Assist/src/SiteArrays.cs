@@ -364,7 +364,7 @@ namespace Assist {
             return userChoseToBlock(debugMode, "blockBitcoin");
         } /* end checkBlockBitcoin */
 
-        private bool userChoseToBlock(bool debugMode, string option) {
+        public bool userChoseToBlock(bool debugMode, string option) {
             string subProcedureName = "userChoseToBlock";
 
             try {
