@@ -136,6 +136,8 @@ namespace Tests
                 File.Copy("/bin/sleep", program);
                 using (Process process = Process.Start(program, "30"))
                 {
+                    // The new process carries its name only once it has executed the program.
+                    Forms.pumpUntil(() => Process.GetProcessesByName(name).Length > 0);
                     gbProcesses.searchProcesses(false, false, false);
                     process.Kill();
                 }
