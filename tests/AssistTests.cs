@@ -221,8 +221,10 @@ namespace Tests
                 Forms.pumpUntil(() => false, 500);
                 Assert.False(File.Exists(settingsLog));
 
+                // The stand-in creates the log before its line is in it: wait for whole lines.
+                Func<int> wholeLines = () => File.Exists(settingsLog) ? File.ReadAllText(settingsLog).Count(c => c == '\n') : 0;
                 blockedTick();
-                Assert.True(Forms.pumpUntil(() => File.Exists(settingsLog)));
+                Assert.True(Forms.pumpUntil(() => wholeLines() == 1));
                 Assert.Equal("settings.exe ran with: " + title, File.ReadAllText(settingsLog).Trim());
 
                 for (int i = 6; i <= 30; i++)
@@ -230,7 +232,7 @@ namespace Tests
                     blockedTick();
                     if (i % 5 == 0)
                     {
-                        Assert.True(Forms.pumpUntil(() => File.ReadAllLines(settingsLog).Length == i / 5));
+                        Assert.True(Forms.pumpUntil(() => wholeLines() == i / 5));
                     }
                 }
                 Assert.False(File.Exists(shutdownLog));
