@@ -18,15 +18,39 @@ namespace Tests
             Forms.clearRegistry();
         }
 
-        [Fact]
-        public void startReadsTheEditionAndEndsWithoutAnErrorRecord()
+        /// <summary>
+        /// Starts Communicator with the edition t; ./run puts the Edge stand-in (stubs/edge) where
+        /// Communicator starts Edge.
+        /// </summary>
+        static void start(string t)
         {
-            Registry.SetValue(@"HKEY_CLASSES_ROOT\.nyx", "t", "3");
+            Registry.SetValue(@"HKEY_CLASSES_ROOT\.nyx", "t", t);
             using (Communicator.Form1 form = new Communicator.Form1())
             {
                 form.Show();
 
                 Assert.True(form.IsDisposed || !form.Visible);
+            }
+        }
+
+        [Fact]
+        public void startOpensTheRegisteredEditionsPageInEdgeAndEndsWithoutAnErrorRecord()
+        {
+            string edgeLog = Path.Combine(Path.GetTempPath(), "edge-" + Guid.NewGuid() + ".log");
+            Environment.SetEnvironmentVariable("STANDIN_EDGE_LOG", edgeLog);
+            string page = "msedge.exe ran with: https://www.vendor.example/php/dl/r/p/d.php --new-window\n";
+            try
+            {
+                // An edition that Communicator does not know opens no page: only the later start's
+                // page reaches Edge.
+                start("7");
+                start("3");
+                Assert.True(Forms.pumpUntil(() => File.Exists(edgeLog) && File.ReadAllText(edgeLog).Contains(page)));
+                Assert.Equal(page, File.ReadAllText(edgeLog));
+            }
+            finally
+            {
+                File.Delete(edgeLog);
             }
             Assert.Equal(Path.GetDirectoryName(Application.ExecutablePath) + "\\", Communicator.GlobalVariables.workPathDoubleBS);
             Assert.Null(Registry.GetValue(errorKey, "rememberGenErr", null));
