@@ -48,7 +48,17 @@ namespace Assist
             {
                 foreach (Process process in Process.GetProcesses())
                 {
-                    string pName = process.ProcessName;
+                    string pName;
+                    try
+                    {
+                        pName = process.ProcessName;
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The process ended after the list was taken: Mono reads its name only
+                        // now, where Windows keeps it in the list. It is no longer running.
+                        continue;
+                    }
                     if (!siteArrays.foundIn_procSdCaseSensEquals(debugMode, pName).Equals("")
                         || !siteArrays.foundIn_procSdCaseInsensContains(debugMode, pName, toTextFile).Equals(""))
                     {
