@@ -1,6 +1,8 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Collections.Generic;
 using System.IO;
+using System.Web.Script.Serialization;
 using Microsoft.Win32;
 using Xunit;
 
@@ -65,6 +67,18 @@ namespace Tests
             new Begin.Uninstall2().installUninstall2(false);
 
             Assert.Equal("1.0.0.0", productVersion(staged));
+        }
+
+        [Fact]
+        public void errorWhoseMessageHoldsAQuotedPathKeepsTheLastErrorValidJson()
+        {
+            Begin.ErrorTrappper errorTrappper = new Begin.ErrorTrappper();
+            string message = "Could not find file \"C:\\temp\\uninstall2.exe\".";
+
+            errorTrappper.errTrap("Uninstall2", "installUninstall2", "sub", "1", message);
+
+            Dictionary<string, string>[] lastError = new JavaScriptSerializer().Deserialize<Dictionary<string, string>[]>(errorTrappper.getLastError());
+            Assert.Equal(message, lastError[0]["errorDescription"]);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 namespace Begin
 {
     using System;
+    using System.Web;
     using System.Windows.Forms;
 
     class ErrorTrappper
@@ -53,12 +54,12 @@ namespace Begin
                     Console.WriteLine("Unknown Debug Mode");
                     break;
             }
-            // Values are inserted without escaping, so a quote or backslash in any argument yields
-            // text that a JSON parser may reject.
-            string jsonData = "[{\"moduleName\":\"" + moduleName + "\",\"procedureName\":\"" + procedureName;
-            jsonData = jsonData + "\",\"subProcedureName\":\"" + subProcedureName + "\",\"errorLine\":\"" + errorLine;
-            jsonData = jsonData + "\",\"errorDescription\":\"" + errorDescription + "\",\"errorNumber\":\"" + errorNumber;
-            jsonData = jsonData + "\",\"optionalInfomation\":\"" + optionalInfomation + "\"}]";
+            // Values are escaped as JSON string text, so a quote or backslash in any argument, such
+            // as a file path, keeps the array valid.
+            string jsonData = "[{\"moduleName\":\"" + HttpUtility.JavaScriptStringEncode(moduleName) + "\",\"procedureName\":\"" + HttpUtility.JavaScriptStringEncode(procedureName);
+            jsonData = jsonData + "\",\"subProcedureName\":\"" + HttpUtility.JavaScriptStringEncode(subProcedureName) + "\",\"errorLine\":\"" + HttpUtility.JavaScriptStringEncode(errorLine);
+            jsonData = jsonData + "\",\"errorDescription\":\"" + HttpUtility.JavaScriptStringEncode(errorDescription) + "\",\"errorNumber\":\"" + HttpUtility.JavaScriptStringEncode(errorNumber);
+            jsonData = jsonData + "\",\"optionalInfomation\":\"" + HttpUtility.JavaScriptStringEncode(optionalInfomation) + "\"}]";
             lastError = jsonData;
 
             GB_Registry rgSys = new GB_Registry();

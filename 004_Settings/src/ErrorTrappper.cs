@@ -1,4 +1,5 @@
 using System;
+using System.Web;
 using System.Windows.Forms;
 
 namespace Settings
@@ -32,13 +33,15 @@ namespace Settings
                 MessageBox.Show(message);
             }
 
-            string lastErrorArr = "[{\"moduleName\":\"" + moduleName + "\"," +
-                "\"procedureName\":\"" + procedureName + "\"," +
-                "\"subProcedureName\":\"" + subProcedureName + "\"," +
-                "\"errorLine\":\"" + errorLine + "\"," +
-                "\"errorDescription\":\"" + errorDescription + "\"," +
-                "\"errorNumber\":\"" + errorNumber + "\"," +
-                "\"optionalInfomation\":\"" + optionalInfomation + "\"}]";
+            // Values are escaped as JSON string text, so a quote or backslash in a message keeps
+            // this text valid JSON.
+            string lastErrorArr = "[{\"moduleName\":\"" + HttpUtility.JavaScriptStringEncode(moduleName) + "\"," +
+                "\"procedureName\":\"" + HttpUtility.JavaScriptStringEncode(procedureName) + "\"," +
+                "\"subProcedureName\":\"" + HttpUtility.JavaScriptStringEncode(subProcedureName) + "\"," +
+                "\"errorLine\":\"" + HttpUtility.JavaScriptStringEncode(errorLine) + "\"," +
+                "\"errorDescription\":\"" + HttpUtility.JavaScriptStringEncode(errorDescription) + "\"," +
+                "\"errorNumber\":\"" + HttpUtility.JavaScriptStringEncode(errorNumber) + "\"," +
+                "\"optionalInfomation\":\"" + HttpUtility.JavaScriptStringEncode(optionalInfomation) + "\"}]";
 
             this.lastError = lastErrorArr;
 
