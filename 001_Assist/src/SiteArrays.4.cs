@@ -765,7 +765,7 @@ namespace Assist
                 allow_array.Add("hudson%20prize");
                 allow_array.Add("book prize");
                 allow_array.Add("book-prize");
-                allow_array.Add("book-prize");
+                allow_array.Add("book%20prize");
                 allow_array.Add("prairieschooner");
                 allow_array.Add("prairie schooner");
                 allow_array.Add("prairie-schooner");
@@ -776,7 +776,7 @@ namespace Assist
                 allow_array.Add("woodentops");
                 allow_array.Add("fell racing");
                 allow_array.Add("fell-racing");
-                allow_array.Add("fell%20cracing");
+                allow_array.Add("fell%20racing");
                 allow_array.Add("mcsweeney");
                 allow_array.Add("column contes");
                 allow_array.Add("column-contes");
@@ -961,8 +961,8 @@ namespace Assist
                 allow_array.Add("love-begins");
                 allow_array.Add("love%20begins");
                 allow_array.Add("simon von booy");
-                allow_array.Add("simon-von booy");
-                allow_array.Add("simon%20von booy");
+                allow_array.Add("simon-von-booy");
+                allow_array.Add("simon%20von%20booy");
                 allow_array.Add("frank o'connor");
                 allow_array.Add("frank-o'connor");
                 allow_array.Add("frank%20o'connor");
@@ -1481,7 +1481,7 @@ namespace Assist
                 allow_array.Add("meal-substitution");
                 allow_array.Add("currentmeals");
                 allow_array.Add("meal substitution");
-                allow_array.Add("curren tmeals");
+                allow_array.Add("current meals");
                 allow_array.Add("The Betsey");
                 allow_array.Add("thebetsey");
                 allow_array.Add("JW Racing");
@@ -2154,7 +2154,7 @@ namespace Assist
                 allow_array.Add("havaianas");
                 allow_array.Add("Extreme Sports World");
                 allow_array.Add("extremesportsworld.co.uk");
-                allow_array.Add("Gripped By Gamblling");
+                allow_array.Add("Gripped By Gambling");
                 allow_array.Add("grippedbygambling");
                 allow_array.Add("memory card");
                 allow_array.Add("Memory-Card");

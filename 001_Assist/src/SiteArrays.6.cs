@@ -1030,7 +1030,7 @@ namespace Assist
                 disallow_array_url.Add("managerdeluxe.nl");
                 // Two spellings of the same word appear as separate entries, one of them without
                 // the umlaut.
-                disallow_array_url.Add("Glcksspiel");
+                disallow_array_url.Add("Glücksspiel");
                 disallow_array_url.Add("gluecksspiel");
                 disallow_array_url.Add("lotteri");
                 disallow_array_url.Add("betfair");

@@ -811,20 +811,27 @@ namespace Assist {
             try {
                 foreach (string s in procSdCaseInsensContains) {
                     // With toTextFile set, every comparison is appended to a fixed file under
-                    // C:\temp. If that write throws, the loop stops in the catch and "" is
-                    // returned, even when a later entry would have matched.
+                    // C:\temp. If that write throws, the failure is trapped once, the logging
+                    // stops for this call and the search goes on.
                     if (toTextFile) {
-                        File.AppendAllText(@"C:\temp\procSdCaseInsensContains.txt",
-                          "pName.ToLower(): $" + pName.ToLower() + "$ - i.ToLower(): $" + s.ToLower() + (Environment.NewLine + Environment.NewLine));
-
-                        if (pName.ToLower().Contains(s.ToLower())) {
+                        try {
                             File.AppendAllText(@"C:\temp\procSdCaseInsensContains.txt",
-                              "FOUND" + (Environment.NewLine + Environment.NewLine));
-                        } /* end if */
+                              "pName.ToLower(): $" + pName.ToLower() + "$ - i.ToLower(): $" + s.ToLower() + (Environment.NewLine + Environment.NewLine));
+
+                            if (pName.ToLower().Contains(s.ToLower())) {
+                                File.AppendAllText(@"C:\temp\procSdCaseInsensContains.txt",
+                                  "FOUND" + (Environment.NewLine + Environment.NewLine));
+                            } /* end if */
+                        } /* end try */ catch (IOException ex) {
+                            toTextFile = false;
+                            errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                              "0", ex.Message, ex.HResult.ToString(),
+                              addInfo_ErrTrap);
+                        } /* end catch */
                     }
 
                     // The match is checked again outside the logging branch, so the result is the
-                    // same with or without toTextFile when the writes succeed.
+                    // same with or without toTextFile, whether the writes succeed or not.
                     if (pName.ToLower().Contains(s.ToLower())) {
                         return pName;
                     } /* end if */
