@@ -39,15 +39,13 @@ namespace Communicator
                 // cannot end the quoting early. A null URL is passed as an empty quoted argument.
                 p.StartInfo.Arguments = "\"" + (url ?? "").Replace("\"", "%22") + "\" --new-window";
                 p.Start();
+                p.Dispose();
             }
             catch (Exception myErr)
             {
-                // Launch failures are passed to the error trapper only in debug mode, so in normal
-                // mode a failed start is neither shown nor saved to the registry.
-                if (internalConfig.get_icDebugMode())
-                {
-                    errorTrappper.errorTrappper(internalConfig.get_icDebugMode(), moduleName, procedureName, subProcedureName, errorLine, myErr.Message, myErr.HResult.ToString(), optional);
-                }
+                // Every launch failure is saved to the registry; debug mode decides whether it is
+                // also shown.
+                errorTrappper.errorTrappper(internalConfig.get_icDebugMode(), moduleName, procedureName, subProcedureName, errorLine, myErr.Message, myErr.HResult.ToString(), optional);
                 
             }
         }

@@ -38,6 +38,7 @@ namespace Communicator
                 // URL gives an empty argument.
                 p.StartInfo.Arguments = "\"" + (url ?? "").Replace("\"", "%22") + "\" --new-window";
                 p.Start();
+                p.Dispose();
             }
             catch (Exception myErr)
             {

@@ -9,6 +9,7 @@ using System;
 using Microsoft.Win32;
 
 
+using System.Web;
 using System.Windows.Forms;
 
 namespace Communicator
@@ -48,15 +49,15 @@ namespace Communicator
                 MessageBox.Show(message);
             }
 
-            // Values are inserted without escaping, so a quote or backslash in a message makes
-            // this text invalid JSON.
-            string lastErrorArr = "[{\"moduleName\":\"" + moduleName + "\"," +
-                "\"procedureName\":\"" + procedureName + "\"," +
-                "\"subProcedureName\":\"" + subProcedureName + "\"," +
-                "\"errorLine\":\"" + errorLine + "\"," +
-                "\"errorDescription\":\"" + errorDescription + "\"," +
-                "\"errorNumber\":\"" + errorNumber + "\"," +
-                "\"optionalInfomation\":\"" + optionalInfomation + "\"}]";
+            // Values are escaped as JSON string text, so a quote or backslash in a message keeps
+            // this text valid JSON.
+            string lastErrorArr = "[{\"moduleName\":\"" + HttpUtility.JavaScriptStringEncode(moduleName) + "\"," +
+                "\"procedureName\":\"" + HttpUtility.JavaScriptStringEncode(procedureName) + "\"," +
+                "\"subProcedureName\":\"" + HttpUtility.JavaScriptStringEncode(subProcedureName) + "\"," +
+                "\"errorLine\":\"" + HttpUtility.JavaScriptStringEncode(errorLine) + "\"," +
+                "\"errorDescription\":\"" + HttpUtility.JavaScriptStringEncode(errorDescription) + "\"," +
+                "\"errorNumber\":\"" + HttpUtility.JavaScriptStringEncode(errorNumber) + "\"," +
+                "\"optionalInfomation\":\"" + HttpUtility.JavaScriptStringEncode(optionalInfomation) + "\"}]";
 
             this.lastError = lastErrorArr;
 
