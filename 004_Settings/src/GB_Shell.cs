@@ -32,6 +32,7 @@ namespace Settings
                 // This blocks the calling thread, and so the UI, until the started process exits.
                 System.Diagnostics.Process processObj = System.Diagnostics.Process.Start(proc);
                 processObj.WaitForExit();
+                processObj.Dispose();
             }
             catch (System.ComponentModel.Win32Exception ex)
             {

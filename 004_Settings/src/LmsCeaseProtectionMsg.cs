@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Net.Http;
 using System.Management;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Net;
 
 namespace Settings
@@ -82,7 +83,7 @@ namespace Settings
             }
         }
 
-        private void live_prepareToPostJson()
+        private async void live_prepareToPostJson()
         {
             string procedureName = "live_prepareToPostJson";
             string subProcedureName = "subProcedureName";
@@ -131,9 +132,11 @@ namespace Settings
                 json = gb_Json.stringStore.Trim();
 
                 string url = baseUrl() + "/wingbsettings/";
-                // postJson returns an empty string on failure, and processResponse still runs on
-                // that empty response.
-                string postResponse = postJson(url, json);
+                // postJson runs on a pool thread, so the window stays responsive during the post
+                // and any error posts; processResponse runs back on the window's thread. postJson
+                // returns an empty string on failure, and processResponse still runs on that
+                // empty response.
+                string postResponse = await Task.Run(() => postJson(url, json));
                 processResponse(postResponse);
 
                 // Diagnostic dump only. It appends to the file on every run and never clears it,
@@ -160,7 +163,7 @@ namespace Settings
             }
         }
 
-        private void test_prepareToPostJson()
+        private async void test_prepareToPostJson()
         {
             string procedureName = "test_prepareToPostJson";
             string subProcedureName = "subProcedureName";
@@ -204,7 +207,7 @@ namespace Settings
                 json = gb_Json.stringStore.Trim();
 
                 string url = baseUrl() + "/wingbsettings/";
-                string postResponse = postJson(url, json);
+                string postResponse = await Task.Run(() => postJson(url, json));
                 processResponse(postResponse);
 
                 if (InternalConfig.wingbsettings_valuesToFiles == true)
@@ -376,11 +379,10 @@ namespace Settings
             {
 
 
-                HttpClient httpClient = new HttpClient();
-
+                using (HttpClient httpClient = new HttpClient())
                 using (StringContent stringContent = new StringContent(json, Encoding.UTF8, "application/json"))
                 {
-                    // .Result blocks the calling thread until the response arrives.
+                    // .Result blocks the calling thread, a pool thread, until the response arrives.
                     HttpResponseMessage result = httpClient.PostAsync(url, stringContent).Result;
 
                     string returnValueStr = result.Content.ReadAsStringAsync().Result;
@@ -410,8 +412,6 @@ namespace Settings
                         gb_Registry.saveString(internalConfig.get_icDebugMode(), InternalConfig.wingbsettings_HkeyType, InternalConfig.wingbsettings_regSubkey, "lastErrorFound", "Not created->result.StatusCode - " + result.StatusCode.ToString());
                         gb_Registry.saveString(internalConfig.get_icDebugMode(), InternalConfig.wingbsettings_HkeyType, InternalConfig.wingbsettings_regSubkey, "rememberedJsonErr", "Not created->result.StatusCode - " + result.StatusCode.ToString());
                     }
-                    httpClient.Dispose();
-
                     if (InternalConfig.wingbsettings_displayPostStatus == true)
                     {
                         MessageBox.Show("LmsCeaseProtectionMsg->postJson->HttpStatusCode.Created:" + Environment.NewLine + httpStatusCode_Created + Environment.NewLine + Environment.NewLine + "result.StatusCode:" + Environment.NewLine + result.StatusCode.ToString() + Environment.NewLine + Environment.NewLine + "returnValue:" + returnValueStr);
@@ -452,8 +452,7 @@ namespace Settings
             try
             {
                 // Quotes in the failed JSON are swapped for _QT_ to match rememberGenErr. The text
-                // is not URL-encoded, so any '&' or '=' in it splits the form fields on the
-                // receiving side.
+                // is URL-encoded, so any '&', '=', '+' or '%' in it stays inside the errors field.
                 string jsonQuotesReplaced = json.Replace(@"""", "_QT_");
                 string compErrTypePlusQts = "Windows - ErrorType: " + errType + " - jsonQuotesReplaced: " + jsonQuotesReplaced;
 
@@ -462,7 +461,7 @@ namespace Settings
                     MessageBox.Show("prepareToPostError: " + compErrTypePlusQts);
                 }
 
-                postPhp("https://www.errors-portal.example/php/lms/errors/all/2/errors.php", "errors=" + compErrTypePlusQts + "&djangoApp=" + InternalConfig.wingbsettings_djangoAppName + "&ghjfidhs=SECRET_PLACEHOLDER");
+                postPhp("https://www.errors-portal.example/php/lms/errors/all/2/errors.php", "errors=" + WebUtility.UrlEncode(compErrTypePlusQts) + "&djangoApp=" + InternalConfig.wingbsettings_djangoAppName + "&ghjfidhs=SECRET_PLACEHOLDER");
             }
             catch (Exception error)
             {
@@ -495,15 +494,17 @@ namespace Settings
                 obj.Method = "POST";
                 obj.ContentType = "application/x-www-form-urlencoded";
                 obj.ContentLength = bdata.Length;
-                Stream stream = obj.GetRequestStream();
+                using (Stream stream = obj.GetRequestStream())
+                {
+                    stream.Write(bdata, 0, bdata.Length);
+                }
 
-                stream.Write(bdata, 0, bdata.Length);
-                stream.Close();
-
-                HttpWebResponse response = (HttpWebResponse)obj.GetResponse();
-                Stream tempStream = response.GetResponseStream();
-                StreamReader sr = new StreamReader(tempStream);
-                s = sr.ReadToEnd();
+                using (HttpWebResponse response = (HttpWebResponse)obj.GetResponse())
+                using (Stream tempStream = response.GetResponseStream())
+                using (StreamReader sr = new StreamReader(tempStream))
+                {
+                    s = sr.ReadToEnd();
+                }
 
                 returnValue = s.Trim() + "\n";
             }
@@ -644,10 +645,9 @@ namespace Settings
                     i = i + 1;
 
                     errorLine = "6";
-                    // A value containing ':' splits into three or more parts. For example,
-                    // "t":"10:30" gives t, 10, 30; j cycles 0,1,0, so name becomes "30" and value
-                    // becomes "10".
-                    string[] nameValuePairArray = nameValuePair.Split(':');
+                    // Only the first ':' divides name from value, so a value may hold one, as
+                    // "t":"10:30" gives t and 10:30.
+                    string[] nameValuePairArray = nameValuePair.Split(new[] { ':' }, 2);
 
                     errorLine = "7";
                     int j = 0;

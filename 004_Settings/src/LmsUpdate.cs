@@ -6,6 +6,7 @@ using System.Net;
 using System.IO;
 using System.Text;
 using System.Net.Http;
+using System.Threading.Tasks;
 
 namespace Settings
 {
@@ -73,7 +74,7 @@ namespace Settings
             }
         }
 
-        private void live_prepareToPostJson()
+        private async void live_prepareToPostJson()
         {
             String procedureName = "live_prepareToPostJson";
             String subProcedureName = "subProcedureName";
@@ -117,7 +118,7 @@ namespace Settings
                 str12 = gb_Json.stringStore.Trim();
                 String posttUrl = baseUrl() + "/winvcupdate/";
 
-                processResponse(postJson(posttUrl, str12));
+                processResponse(await Task.Run(() => postJson(posttUrl, str12)));
 
                 if (InternalConfig.winvcupdate_valuesToFiles)
                 {
@@ -141,7 +142,7 @@ namespace Settings
             }
         }
 
-        private void test_prepareToPostJson()
+        private async void test_prepareToPostJson()
         {
             String procedureName = "test_prepareToPostJson";
             String subProcedureName = "subProcedureName";
@@ -185,7 +186,7 @@ namespace Settings
                 str12 = gb_Json.stringStore.Trim();
                 String posttUrl = baseUrl() + "/winvcupdate/";
 
-                processResponse(postJson(posttUrl, str12));
+                processResponse(await Task.Run(() => postJson(posttUrl, str12)));
 
                 if (InternalConfig.winvcupdate_valuesToFiles)
                 {
@@ -345,10 +346,8 @@ namespace Settings
 
             try
             {
-                // Client.
-                HttpClient client = new HttpClient();
-
-                // Post.
+                // Client and post.
+                using (HttpClient client = new HttpClient())
                 using (StringContent theContent = new StringContent(json, Encoding.UTF8, "application/json"))
                 {
                     HttpResponseMessage response = client.PostAsync(url, theContent).Result;
@@ -377,8 +376,6 @@ namespace Settings
                         registry.saveString(internalConfig.get_icDebugMode(), InternalConfig.winvcupdate_HkeyType, InternalConfig.winvcupdate_regSubkey, "lastErrorFound", "Not created->result.StatusCode - " + response.StatusCode.ToString());
                         registry.saveString(internalConfig.get_icDebugMode(), InternalConfig.winvcupdate_HkeyType, InternalConfig.winvcupdate_regSubkey, "rememberedJsonErr", "Not created->result.StatusCode - " + response.StatusCode.ToString());
                     }
-
-                    client.Dispose();
 
                     if (InternalConfig.winvcupdate_displayPostStatus)
                     {
@@ -424,7 +421,7 @@ namespace Settings
                     MessageBox.Show("prepareToPostError: " + errorText);
                 }
 
-                postPhp("https://www.vendor-errors.example/php/lms/errors/all/2/errors.php", "errors=" + errorText + "&djangoApp=" + this_djangoAppName + "&ghjfidhs=ERROR_ENDPOINT_KEY_PLACEHOLDER");
+                postPhp("https://www.vendor-errors.example/php/lms/errors/all/2/errors.php", "errors=" + WebUtility.UrlEncode(errorText) + "&djangoApp=" + this_djangoAppName + "&ghjfidhs=ERROR_ENDPOINT_KEY_PLACEHOLDER");
             }
             catch (Exception ex)
             {
@@ -454,16 +451,17 @@ namespace Settings
                 myRequest.ContentType = "application/x-www-form-urlencoded";
                 myRequest.ContentLength = bytes.Length;
 
-                Stream myStream = myRequest.GetRequestStream();
+                using (Stream myStream = myRequest.GetRequestStream())
+                {
+                    myStream.Write(bytes, 0, bytes.Length);
+                }
 
-                myStream.Write(bytes, 0, bytes.Length);
-                myStream.Close();
-
-                HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
-                Stream stream = myResponse.GetResponseStream();
-                StreamReader reader = new StreamReader(stream);
-
-                responseFromServer = reader.ReadToEnd();
+                using (HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse())
+                using (Stream stream = myResponse.GetResponseStream())
+                using (StreamReader reader = new StreamReader(stream))
+                {
+                    responseFromServer = reader.ReadToEnd();
+                }
 
                 returnValue = responseFromServer.Trim() + "\n";
             }
@@ -572,7 +570,7 @@ namespace Settings
                     spare += 1;
 
                     errorLine = "6";
-                    string[] stringsColon = item.Split(':');
+                    string[] stringsColon = item.Split(new[] { ':' }, 2);
 
                     errorLine = "7";
                     int spare2 = 0;
