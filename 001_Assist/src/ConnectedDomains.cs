@@ -25,7 +25,6 @@ namespace Assist
                 String procedureName = "isHostEntryFound";
                 String subProcedureName = "subProcedureName";
                 String errorLine = "0";
-                String optionalInfomation = "none";
 
                 try
                 {
@@ -96,7 +95,6 @@ namespace Assist
                 String procedureName = "foundIpMatch";
                 String subProcedureName = "subProcedureName";
                 String errorLine = "0";
-                String optionalInfomation = "none";
                 try
                 {
                     Console.WriteLine("Active TCP Connections");

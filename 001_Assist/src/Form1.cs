@@ -25,9 +25,9 @@ namespace Assist
 
         private void TimerEventProcessor(Object myObject, EventArgs myEventArgs)
         {
-            string subModuleName = "steamActions";
+            string procedureName = "steamActions";
             string subProcedureName = "subProcedureName";
-            string logNumber = "0";
+            string errorLine = "0";
 
             try
             {
@@ -73,15 +73,15 @@ namespace Assist
                 gbProcesses.searchProcesses(allDebugMode, msgNotShutdownMode, allProcessesToTextFile);
             }
             catch (Exception error){
-                errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), "none");
             }
         }
 
     private void sendToMonitor()
     {
-        string subModuleName = "isNumberAnInteger";
+        string procedureName = "isNumberAnInteger";
         string subProcedureName = "subProcedureName";
-        string logNumber = "0";
+        string errorLine = "0";
 
         try
         {
@@ -91,7 +91,7 @@ namespace Assist
         }
         catch (Exception error)
         {
-            errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), "none");
+            errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), "none");
         }
     }
 
@@ -100,9 +100,9 @@ namespace Assist
     bool isNumberAnInteger(double x)
     {
         bool boolValue = false;
-        string subModuleName = "isNumberAnInteger";
+        string procedureName = "isNumberAnInteger";
         string subProcedureName = "subProcedureName";
-        string logNumber = "0";
+        string errorLine = "0";
 
         try
         {
@@ -118,7 +118,7 @@ namespace Assist
         }
         catch (Exception error)
         {
-            errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), "none");
+            errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), "none");
         }
 
         return boolValue;
@@ -130,9 +130,9 @@ namespace Assist
     //this function now launches another program so that this assist.exe does not operate a admin, as this may cause a load of problems for the user.
     void runAdminSeparateThread(string blockedAppName)
     {
-        string subModuleName = "runAdminSeparateThread";
+        string procedureName = "runAdminSeparateThread";
         string subProcedureName = "subProcedureName";
-        string logNumber = "0";
+        string errorLine = "0";
 
         try
         {
@@ -143,7 +143,7 @@ namespace Assist
         }
         catch (Exception error)
         {
-            errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), "none");
+            errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), "none");
         }
 
     }
@@ -161,9 +161,9 @@ namespace Assist
 
     void RunProcessAsAdmin(string exeName, string parameters)
     {
-        string subModuleName = "RunProcessAsAdmin";
+        string procedureName = "RunProcessAsAdmin";
         string subProcedureName = "subProcedureName";
-        string logNumber = "0";
+        string errorLine = "0";
 
         try
         {
@@ -181,13 +181,13 @@ namespace Assist
             proc.ErrorDialog = true;
 
 
-            Process p = Process.Start(proc);
+            Process.Start(proc);
         }
         catch (System.ComponentModel.Win32Exception error)
         {
             // Declining the elevation prompt raises this exception. That case is not logged.
             if (!error.Message.Contains("The operation was canceled by the user")) {
-                errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), "none");
             }
         }
     }
@@ -196,9 +196,9 @@ namespace Assist
     {
         String myReturn = "";
 
-        string subModuleName = "getSettingsLocation";
+        string procedureName = "getSettingsLocation";
         string subProcedureName = "subProcedureName";
-        string logNumber = "0";
+        string errorLine = "0";
 
         try
         {
@@ -220,7 +220,7 @@ namespace Assist
         }
         catch (Exception error)
         {
-            errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), "none");
+            errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), "none");
         }
 
         return myReturn;
@@ -245,14 +245,14 @@ namespace Assist
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            bool isAllreadyRunning = false;
-            var appGuid = @"assist" + WindowsIdentity.GetCurrent().User.AccountDomainSid;
+            bool createdNew = false;
+            var mutexName = @"assist" + WindowsIdentity.GetCurrent().User.AccountDomainSid;
             // The out value is true when this call created the mutex. False means another instance
             // holds it, so this one exits. The name carries the account domain SID of the current
             // user.
-            var mutex = new System.Threading.Mutex(true, appGuid, out isAllreadyRunning);
+            var mutex = new System.Threading.Mutex(true, mutexName, out createdNew);
 
-            if (!isAllreadyRunning) {
+            if (!createdNew) {
                 Application.ExitThread();
             }
 
@@ -315,9 +315,9 @@ namespace Assist
 
         private void startActions()
         {
-            string subModuleName = "startActions";
+            string procedureName = "startActions";
             string subProcedureName = "subProcedureName_startActions";
-            string logNumber = "0";
+            string errorLine = "0";
 
             try
             {
@@ -340,33 +340,33 @@ namespace Assist
             }
             catch (Exception error)
             {
-                errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), "none");
             }
 
         }
     void errorTest()
     {
-        string subModuleName = "errorTest";
+        string procedureName = "errorTest";
         string subProcedureName = "subProcedureName";
-        string logNumber = "0";
+        string errorLine = "0";
 
         try
         {
             int z = 0;
-            logNumber = "1";
+            errorLine = "1";
             int aa = 100 / z;
         }
         catch (Exception error)
         {
-            errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), "none");
+            errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), "none");
         }
     }
 
     private void closeWindow(IntPtr hWindow, string calledBy)
     {
-        string subModuleName = "foundIpMatch";
+        string procedureName = "foundIpMatch";
         string subProcedureName = "subProcedureName";
-        string logNumber = "0";
+        string errorLine = "0";
         string extraInfo = "none";
 
         try
@@ -383,16 +383,16 @@ namespace Assist
         }
         catch (Exception error)
         {
-            errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), extraInfo);
+            errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), extraInfo);
         }
 
     }
 
     private void blockUcd()
         {
-            string subModuleName = "blockUcd";
+            string procedureName = "blockUcd";
             string subProcedureName = "subProcedureName";
-            string logNumber = "0";
+            string errorLine = "0";
 
             try
             {
@@ -497,7 +497,7 @@ namespace Assist
             }
             catch (Exception error)
             {
-                errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), "none");
             }
         }
 
@@ -505,9 +505,9 @@ namespace Assist
 
         void steamActions(Boolean steamVisible)
         {
-            string subModuleName = "steamActions";
+            string procedureName = "steamActions";
             string subProcedureName = "subProcedureName";
-            string logNumber = "0";
+            string errorLine = "0";
 
             try
             {
@@ -523,7 +523,7 @@ namespace Assist
             }
             catch (Exception error)
             {
-                errorTrappper.errTrap(moduleName, subModuleName, subProcedureName, logNumber, error.Message, error.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, error.Message, error.HResult.ToString(), "none");
             }
 
         }

@@ -19,20 +19,20 @@ namespace Assist
 
             string procedureName = "foundIn_allow";
             string subProcedureName = "subProcedureName";
-            string errNum = "0";
+            string errorLine = "0";
 
             try
             {
-                foreach (string allowback in allow_array)
+                foreach (string allowEntry in allow_array)
                 {
                     string lowerDstr = dstr.ToLower();
                     // Case-insensitive substring test: an entry matches anywhere in the address,
                     // e.g. "bet" matches "alphabet.com".
-                    if (lowerDstr.IndexOf(allowback.ToLower()) > -1)
+                    if (lowerDstr.IndexOf(allowEntry.ToLower()) > -1)
                     {
                         if (gamblingDebugMode)
                         {
-                            MessageBox.Show(dstr + Environment.NewLine + "foundIn_allow: " + allowback.ToLower());
+                            MessageBox.Show(dstr + Environment.NewLine + "foundIn_allow: " + allowEntry.ToLower());
                         }
                         return true;
                     }
@@ -42,7 +42,7 @@ namespace Assist
             {
                 // A failure while searching, such as a null address or entry, is logged and the
                 // method reports no match.
-                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errNum, e.Message, e.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, e.Message, e.HResult.ToString(), "none");
             }
 
             return returnValue;
@@ -50,11 +50,11 @@ namespace Assist
 
         public bool allowedThroughArrays_url(string dstr, bool gamblingDebugMode, bool debugMode)
         {
-            bool containsDangerousWord = true;
+            bool allowedThrough = true;
 
             string procedureName = "allowedThroughArrays_url";
             string subProcedureName = "subProcedureName";
-            string errNum = "0";
+            string errorLine = "0";
 
 
             try
@@ -63,33 +63,33 @@ namespace Assist
                 // each list is searched twice per call.
                 if (gamblingDebugMode)
                 {
-                    string strdisalow = "";
-                    bool bdisalow = foundIn_disallow_url(dstr, gamblingDebugMode, debugMode);
-                    if (bdisalow)
+                    string foundInDisallow_url = "";
+                    bool foundDisallow = foundIn_disallow_url(dstr, gamblingDebugMode, debugMode);
+                    if (foundDisallow)
                     {
-                        strdisalow = "true";
+                        foundInDisallow_url = "true";
                     }
                     else
                     {
-                        strdisalow = "false";
+                        foundInDisallow_url = "false";
                     }
 
-                    string stralow = "";
-                    bool ballow = foundIn_allow_url(dstr, gamblingDebugMode, debugMode);
-                    if (ballow)
+                    string foundInAllow_url = "";
+                    bool foundAllow = foundIn_allow_url(dstr, gamblingDebugMode, debugMode);
+                    if (foundAllow)
                     {
-                        stralow = "true";
+                        foundInAllow_url = "true";
                     }
                     else
                     {
-                        stralow = "false";
+                        foundInAllow_url = "false";
                     }
 
 
                     MessageBox.Show(
                           dstr
-                        + Environment.NewLine + "foundIn_disallow_url: " + strdisalow 
-                        + Environment.NewLine + "foundIn_allow_url: " + stralow);
+                        + Environment.NewLine + "foundIn_disallow_url: " + foundInDisallow_url 
+                        + Environment.NewLine + "foundIn_allow_url: " + foundInAllow_url);
                 }
                 // Block list is checked first; the allow list only matters for addresses it
                 // matches, and allowing is the default.
@@ -107,12 +107,12 @@ namespace Assist
             }
             catch (Exception e)
             {
-                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errNum, e.Message, e.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, e.Message, e.HResult.ToString(), "none");
             }
 
             // Reached when no block-list entry matches, when the allow list also matches, or after
             // an exception was logged, so a failed check lets the address through.
-            return containsDangerousWord;
+            return allowedThrough;
         }
     }
 }

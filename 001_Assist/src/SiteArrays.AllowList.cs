@@ -19,11 +19,11 @@ namespace Assist
         {
             // These three values identify the method and step to errorTrappper.errTrap when an
             // exception is caught below.
-            string subProcedureName = "load_allow";
-            string subProcedureLabel = "subProcedureName";
+            string procedureName = "load_allow";
+            string subProcedureName = "subProcedureName";
             // Passed unchanged to the error logger. It is never updated as entries are added, so
             // the log does not show how far loading got.
-            string errholder = "0";
+            string errorLine = "0";
             // All adds run inside one try block. If one Add throws, the rest of the list is
             // skipped. Entries added before the failure stay in allow_array, so the list can end
             // up partly filled rather than empty.
@@ -2770,7 +2770,7 @@ namespace Assist
                 // Any exception from the adds is logged with the module name, this method's name,
                 // its message and its HResult. It is not rethrown, so the caller continues with
                 // whatever entries were added before the failure.
-                errorTrappper.errTrap(moduleName, subProcedureName, subProcedureLabel, errholder, ex.Message, ex.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, ex.Message, ex.HResult.ToString(), "none");
             } //closes catch
         }// Closes load_allow
     }//Closes SiteArrays

@@ -16,14 +16,12 @@ namespace Assist
 		/// </summary>
 		private void load_allow_url(bool debugMode)
 		{
-			string subProcedureName = "load_allow_url";
-			// This holds the literal text "subProcedureName" and not the method name held in the
-			// variable above. The handler receives that literal text as the label.
-			string procedureLabel = "subProcedureName";
+			string procedureName = "load_allow_url";
+			string subProcedureName = "subProcedureName";
 
-			// Step marker handed to the error handler. It stays "0" for the whole method, so a
+			// The error line handed to the error handler. It stays "0" for the whole method, so a
 			// report cannot show how far the fill got.
-			string eTD = "0";
+			string errorLine = "0";
 			// Every Add sits inside one try block. If one call throws, the entries already added
 			// stay in the list and the rest are skipped. The error then goes to errTrap instead of
 			// reaching the caller.
@@ -992,11 +990,11 @@ namespace Assist
 			}
 			catch (Exception ex)
 			{
-				// The handler gets the module name, this method's name, the label, the step marker
-				// eTD (always "0" here, since it is never changed), the exception message and its
-				// HResult as a decimal string. Nothing is retried, and the method returns normally
-				// after the error is logged.
-				errorTrappper.errTrap(moduleName, subProcedureName, procedureLabel, eTD, ex.Message, "" + ex.HResult + "", "none");
+				// The handler gets the module name, this method's name, "subProcedureName", the
+				// error line (always "0" here, since it is never changed), the exception message
+				// and its HResult as a decimal string. Nothing is retried, and the method returns
+				// normally after the error is logged.
+				errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, ex.Message, ex.HResult.ToString(), "none");
 			}
 		}
 	}

@@ -11,7 +11,7 @@ namespace Assist
         {
             string procedureName = "createError";
             string subProcedureName = "subProcedureName";
-            string exceptionStack = "0";
+            string errorLine = "0";
             int numerator = 10;
             int denominator = 0;
             try
@@ -24,7 +24,7 @@ namespace Assist
                 errorTrappper.errTrap(moduleName,
                     procedureName,
                     subProcedureName,
-                    exceptionStack,
+                    errorLine,
                     error.Message,
                     error.HResult.ToString(),
                     "none");
@@ -35,7 +35,7 @@ namespace Assist
             bool returnValue = false;
             string procedureName = "foundIn_disallow_steamMarket";
             string subProcedureName = "subProcedureName";
-            string exceptionStack = "0";
+            string errorLine = "0";
             try
             {
                 foreach (string i in disallow_array_steamMarket)
@@ -70,7 +70,7 @@ namespace Assist
                 errorTrappper.errTrap(moduleName,
                     procedureName,
                     subProcedureName,
-                    exceptionStack,
+                    errorLine,
                     error.Message,
                     error.HResult.ToString(),
                     "none");
@@ -83,29 +83,29 @@ namespace Assist
             bool returnValue = false;
             string procedureName = "foundIn_disallow";
             string subProcedureName = "subProcedureName";
-            string exceptionStack = "0";
+            string errorLine = "0";
             try
             {
-                exceptionStack = "1";
+                errorLine = "1";
                 foreach (TitleObject i in disallow_array)
                 {
-                    exceptionStack = "2";
+                    errorLine = "2";
                     string lcaseDstr = dstr.ToLower();
-                    exceptionStack = "2b";
+                    errorLine = "2b";
                     string lcaseCheckStr = i.title.ToLower();
 
-                    exceptionStack = "2c";
+                    errorLine = "2c";
                     if (i.caseInsensitiveExactMatch)
                     {
                         int dstrLength = lcaseDstr.Length;
                         int checkStrLength = lcaseCheckStr.Length;
 
-                        exceptionStack = "2d";
+                        errorLine = "2d";
                         if (dstrLength > checkStrLength)
                         {
                             if (lcaseDstr.Substring(0, checkStrLength).Equals(lcaseCheckStr))
                             {
-                                exceptionStack = "2e";
+                                errorLine = "2e";
                                 if (InternalConfig.toTextFile_foundInDisallow)
                                 {
                                     File.AppendAllText("C:\\temp\\assist_foundIn_disallow.txt",
@@ -118,12 +118,12 @@ namespace Assist
                             }
                         }
 
-                        exceptionStack = "2f";
+                        errorLine = "2f";
                     }
                     else
                     {
 
-                        exceptionStack = "3";
+                        errorLine = "3";
 
                         if (lcaseDstr.IndexOf(lcaseCheckStr) > -1)
                         {
@@ -154,7 +154,7 @@ namespace Assist
                 errorTrappper.errTrap(moduleName,
                     procedureName,
                     subProcedureName,
-                    exceptionStack,
+                    errorLine,
                     error.Message,
                     error.HResult.ToString(),
                     "none");
@@ -167,7 +167,7 @@ namespace Assist
             bool returnValue = false;
             string procedureName = "foundIn_disallow_bitcoin";
             string subProcedureName = "subProcedureName";
-            string exceptionStack = "0";
+            string errorLine = "0";
             try
             {
                 foreach (string i in disallow_array_bitcoin)
@@ -186,7 +186,7 @@ namespace Assist
                 errorTrappper.errTrap(moduleName,
                     procedureName,
                     subProcedureName,
-                    exceptionStack,
+                    errorLine,
                     error.Message,
                     error.HResult.ToString(),
                     "none");
@@ -199,7 +199,7 @@ namespace Assist
             bool returnValue = false;
             string procedureName = "foundIn_disallow_stock";
             string subProcedureName = "subProcedureName";
-            string exceptionStack = "0";
+            string errorLine = "0";
             try
             {
                 foreach (string i in disallow_array_stock)
@@ -218,7 +218,7 @@ namespace Assist
                 errorTrappper.errTrap(moduleName,
                     procedureName,
                     subProcedureName,
-                    exceptionStack,
+                    errorLine,
                     error.Message,
                     error.HResult.ToString(),
                     "none");

@@ -10,34 +10,34 @@ namespace Assist
         private bool foundIn_disallow_url(string dstr, bool gamblingDebugMode,
             bool debugMode)
         {
-            var blnRetVal = false;
-            string strProcName = "foundIn_disallow_url";
-            string strErrLoc = "subProcedureName";
-            string strErrLine = "0";
+            bool returnValue = false;
+            string procedureName = "foundIn_disallow_url";
+            string subProcedureName = "subProcedureName";
+            string errorLine = "0";
             try
             {
                 foreach (string value in this.disallow_array_url)
                 {
                     // Lowering both sides makes the match ignore letter case; the first fragment
                     // found anywhere in the address returns true at once.
-                    var temp = dstr.ToLower();
+                    string lcaseDstr = dstr.ToLower();
 
-                    if (temp.IndexOf(value.ToLower()) > -1)
+                    if (lcaseDstr.IndexOf(value.ToLower()) > -1)
                     {
                         return true;
                     }
                 }
             }
-            catch (Exception exd)
+            catch (Exception ex)
             {
                 // Any exception is reported here and the method then falls through to return
                 // false, so a failed check does not decline the address.
-                errorTrappper.errTrap(moduleName, strProcName, strErrLoc,
-                    strErrLine, exd.Message, exd.HResult.ToString(),
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName,
+                    errorLine, ex.Message, ex.HResult.ToString(),
                     "none");
             }
 
-            return blnRetVal;
+            return returnValue;
         }
     }
 }

@@ -9,10 +9,10 @@ namespace Assist
         {
             // The routine's own name, handed to the error reporter so a logged failure can be
             // traced back to this loader.
-            string subProcedureName = "load_disallow_url";
+            string procedureName = "load_disallow_url";
             // Passed to the error reporter with any failure. Nothing in this routine changes it,
             // so every report from here carries "0".
-            string errorNumber = "0";
+            string errorLine = "0";
             // Every Add sits inside one try block. If an Add throws partway through, the entries
             // already added stay in the list, the rest of the list is skipped, and the program
             // carries on with a partial list.
@@ -1360,10 +1360,10 @@ namespace Assist
             {
                 // Any failure while loading ends up here and is passed to the shared error
                 // reporter. The reporter receives the module name, this routine's name, the error
-                // number, the exception message, and the HResult as a decimal string. The
+                // line, the exception message, and the HResult as a decimal string. The
                 // exception is not rethrown, so the program keeps running with whatever entries
                 // were added before the failure.
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName", errorNumber, exc.Message, exc.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName", errorLine, exc.Message, exc.HResult.ToString(), "none");
             }
         }
     }

@@ -15,13 +15,11 @@ namespace Assist
         private void load_ipAddressObjectArray(bool debugMode) {
             // Names this method when an error is reported, so the shared handler can show where
             // the failure happened.
-            string subProcedureName = "load_ipAddressObjectArray";
-            // This holds the literal text "subProcedureName", not the method name held in the
-            // variable above. It is passed unchanged as the property argument of the error report.
-            string propertyName = "subProcedureName";
-            // A fixed "0" is passed as the GUI text value, because this method reads nothing from
-            // the form.
-            string guiTextVal = "0";
+            string procedureName = "load_ipAddressObjectArray";
+            string subProcedureName = "subProcedureName";
+            // A fixed "0" is passed as the error line, because nothing here marks how far the
+            // loading got.
+            string errorLine = "0";
 
             try
             {
@@ -596,10 +594,10 @@ namespace Assist
             {
                 // Any exception from the calls above ends up here, and the list is left holding
                 // whatever was added before the failure. The report passes the method name, the
-                // literal property label, "0", the exception message, the HResult as text, and
+                // literal "subProcedureName", "0", the exception message, the HResult as text, and
                 // "none". The method then returns normally, so the caller cannot tell a partial
                 // load from a full one.
-                errorTrappper.errTrap(moduleName, subProcedureName, propertyName, guiTextVal, e.Message, e.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, e.Message, e.HResult.ToString(), "none");
             }
 
 

@@ -43,7 +43,7 @@ namespace Assist {
             // after it. This outer catch only sees failures from the calls made here. Every loader
             // appends with Add and never clears, so calling this twice leaves each entry in its
             // list twice.
-            string subProcedureName = "loadArrays";
+            string procedureName = "loadArrays";
 
             try {
                 load_browser_array(debugMode);
@@ -84,7 +84,7 @@ namespace Assist {
 
                 load_titleCaseSensitiveShutdown_array(debugMode);
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -103,7 +103,7 @@ namespace Assist {
             // report is then not sent either.
             bool allowedThrough = true;
 
-            string subProcedureName = "allowedThroughArrays_gamblingProgramOrUnknown";
+            string procedureName = "allowedThroughArrays_gamblingProgramOrUnknown";
 
             try {
                 if (gamblingDebugMode) {
@@ -145,7 +145,7 @@ namespace Assist {
                     } /* end if */
                 } /* end if */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -157,7 +157,7 @@ namespace Assist {
             // allowedThroughArrays_gamblingProgramOrUnknown.
             bool allowedThrough = true;
 
-            string subProcedureName = "allowedThroughPrimaryArrays";
+            string procedureName = "allowedThroughPrimaryArrays";
 
             try {
                 // The page's own title is the part before the browser's name, so that the name,
@@ -193,7 +193,7 @@ namespace Assist {
                     return false;
                 } /* end if */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -206,7 +206,7 @@ namespace Assist {
         /// machine's local address, under Assist's error key; each report replaces the last.
         /// </summary>
         public void sendReport(bool debugMode, string text, string code) {
-            string subProcedureName = "sendReport";
+            string procedureName = "sendReport";
 
             try {
                 GB_Json gB_Json = new GB_Json();
@@ -218,7 +218,7 @@ namespace Assist {
                 GB_Registry gB_Registry = new GB_Registry();
                 gB_Registry.saveString(InternalConfig.errTrap_HkeyType, InternalConfig.errTrap_regSubkey, "rememberReport", gB_Json.stringStore);
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -239,7 +239,7 @@ namespace Assist {
         private bool foundIn_disallow_gamblingProgramOrUnknown(string dstr, bool gamblingDebugMode, bool debugMode) {
             bool foundIn_disallow_gamblingProgramOrUnknown = false;
 
-            string subProcedureName = "foundIn_disallow_gamblingProgramOrUnknown";
+            string procedureName = "foundIn_disallow_gamblingProgramOrUnknown";
 
             try {
                 // Both sides are lowercased, so mixed-case entries such as "Club777" match in any
@@ -254,7 +254,7 @@ namespace Assist {
                     } /* end if */
                 } /* end foreach */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -265,7 +265,7 @@ namespace Assist {
         private bool foundIn_allow_gamblingProgramOrUnknown(string dstr, bool gamblingDebugMode, bool debugMode) {
             bool foundIn_allow_gamblingProgramOrUnknown = false;
 
-            string subProcedureName = "foundIn_allow_gamblingProgramOrUnknown";
+            string procedureName = "foundIn_allow_gamblingProgramOrUnknown";
 
             try {
                 // The allow list uses the same case-insensitive substring rule. An entry like
@@ -279,7 +279,7 @@ namespace Assist {
                     } /* end if */
                 } /* end foreach */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -288,7 +288,7 @@ namespace Assist {
         } /* end foundIn_allow_gamblingProgramOrUnknown */
 
         private bool foundIn_allow_url(string dstr, bool gamblingDebugMode, bool debugMode) {
-            string subProcedureName = "foundIn_allow_url";
+            string procedureName = "foundIn_allow_url";
 
             try {
                 // The same case-insensitive substring rule as foundIn_disallow_url.
@@ -298,7 +298,7 @@ namespace Assist {
                     } /* end if */
                 } /* end foreach */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -307,7 +307,7 @@ namespace Assist {
         } /* end foundIn_allow_url */
 
         private bool foundIn_blockNow(string dstr, bool gamblingDebugMode, bool debugMode) {
-            string subProcedureName = "foundIn_blockNow";
+            string procedureName = "foundIn_blockNow";
 
             try {
                 // These are blocked whatever the allow lists say.
@@ -317,7 +317,7 @@ namespace Assist {
                     } /* end if */
                 } /* end foreach */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -326,7 +326,7 @@ namespace Assist {
         } /* end foundIn_blockNow */
 
         private bool foundIn_connectedSite(string pageTitle, bool debugMode) {
-            string subProcedureName = "foundIn_connectedSite";
+            string procedureName = "foundIn_connectedSite";
 
             try {
                 // A listed site's title is generic ("Home", "Games"), so it counts only while this
@@ -338,7 +338,7 @@ namespace Assist {
                     } /* end if */
                 } /* end foreach */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -365,7 +365,7 @@ namespace Assist {
         } /* end checkBlockBitcoin */
 
         public bool userChoseToBlock(bool debugMode, string option) {
-            string subProcedureName = "userChoseToBlock";
+            string procedureName = "userChoseToBlock";
 
             try {
                 // The user's choices lie beside the product's other options under
@@ -373,7 +373,7 @@ namespace Assist {
                 GB_Registry gB_Registry = new GB_Registry();
                 return gB_Registry.decryptedEntryValue(debugMode, option).Trim().Equals("1");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   option);
             } /* end catch */
@@ -382,19 +382,19 @@ namespace Assist {
         } /* end userChoseToBlock */
 
         private void addTo_ipAddressObjectArray(bool debugMode, string title, string host) {
-            string subProcedureName = "addTo_ipAddressObjectArray";
+            string procedureName = "addTo_ipAddressObjectArray";
 
             try {
                 ipAddressObjectArray.Add(new IpAddressObject(title, host));
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   host);
             } /* end catch */
         } /* end addTo_ipAddressObjectArray */
 
         private void load_disallow(bool debugMode) {
-            string subProcedureName = "load_disallow";
+            string procedureName = "load_disallow";
 
             try {
                 // Page titles of gambling sites. An exact-match entry counts only at the start of
@@ -411,28 +411,28 @@ namespace Assist {
                 disallow_array.Add(new TitleObject("ladbrokes", true));
                 disallow_array.Add(new TitleObject("William Hill", true));
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
         } /* end load_disallow */
 
         private void load_disallow_steamMarket(bool debugMode) {
-            string subProcedureName = "load_disallow_steamMarket";
+            string procedureName = "load_disallow_steamMarket";
 
             try {
                 // The Steam market's pages, where skins are bought and sold for gambling.
                 disallow_array_steamMarket.Add("Steam Community Market");
                 disallow_array_steamMarket.Add("steamcommunity.com/market");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
         } /* end load_disallow_steamMarket */
 
         private void load_disallow_stock(bool debugMode) {
-            string subProcedureName = "load_disallow_stock";
+            string procedureName = "load_disallow_stock";
 
             try {
                 disallow_array_stock.Add("stock market");
@@ -441,14 +441,14 @@ namespace Assist {
                 disallow_array_stock.Add("forex");
                 disallow_array_stock.Add("binary options");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
         } /* end load_disallow_stock */
 
         private void load_disallow_bitcoin(bool debugMode) {
-            string subProcedureName = "load_disallow_bitcoin";
+            string procedureName = "load_disallow_bitcoin";
 
             try {
                 disallow_array_bitcoin.Add("bitcoin");
@@ -456,14 +456,14 @@ namespace Assist {
                 disallow_array_bitcoin.Add("coinbase");
                 disallow_array_bitcoin.Add("binance");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
         } /* end load_disallow_bitcoin */
 
         private void load_blockNow(bool debugMode) {
-            string subProcedureName = "load_blockNow";
+            string procedureName = "load_blockNow";
 
             try {
                 // Sites blocked whatever the allow lists say.
@@ -472,14 +472,14 @@ namespace Assist {
                 blockNow_array.Add("stake.com");
                 blockNow_array.Add("fanduel");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
         } /* end load_blockNow */
 
         private void load_disallow_array_gamblingProgramOrUnknown(bool debugMode) {
-            string subProcedureName = "load_disallow_array_gamblingProgramOrUnknown";
+            string procedureName = "load_disallow_array_gamblingProgramOrUnknown";
 
             try {
                 //VMware Workstation AdornmentWindow
@@ -554,14 +554,14 @@ namespace Assist {
                 //PKR Pal - Operated By Granite Gaming (wxWindowClassNR)
                 disallow_array_gamblingProgramOrUnknown.Add("PKR Pal (wxWindowClassNR)");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
         } /* end load_disallow_array_gamblingProgramOrUnknown */
 
         private void load_allow_array_gamblingProgramOrUnknown(bool debugMode) {
-            string subProcedureName = "load_allow_array_gamblingProgramOrUnknown";
+            string procedureName = "load_allow_array_gamblingProgramOrUnknown";
 
             try {
                 // Entries here are written to be more specific than the disallow words they
@@ -656,21 +656,21 @@ namespace Assist {
                 //Schlitzen - Das Slot Spiel(SlotsWnd) if
                 allow_array_gamblingProgramOrUnknown.Add("(SlotsWnd)");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
         } /* end load_allow_array_gamblingProgramOrUnknown */
 
         private void load_titleCaseSensitiveShutdown_array(bool debugMode) {
-            string subProcedureName = "load_titleCaseSensitiveShutdown_array";
+            string procedureName = "load_titleCaseSensitiveShutdown_array";
 
             try {
                 // This list is compared with an exact, case-sensitive Equals. "recovery drive" or
                 // "Recovery Drive - Settings" will not match.
                 titleCaseSensitiveShutdown_array.Add("Recovery Drive");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -679,7 +679,7 @@ namespace Assist {
 
 
         public void load_procSdCaseSensEquals(bool debugMode) {
-            string subProcedureName = "load_procSdCaseSensEquals";
+            string procedureName = "load_procSdCaseSensEquals";
 
             try {
                 // These are matched by exact, case-sensitive equality. "vmware" does not match
@@ -687,14 +687,14 @@ namespace Assist {
                 procSdCaseSensEquals.Add("Windows10UpgraderApp");
                 procSdCaseSensEquals.Add("vmware");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
         } /* end load_procSdCaseSensEquals */
 
         public void load_procSdCaseInsensContains(bool debugMode) {
-            string subProcedureName = "load_procSdCaseInsensContains";
+            string procedureName = "load_procSdCaseInsensContains";
 
             try {
                 // These are lowercased and matched as substrings, so "Rave-x64-Setup" matches any
@@ -702,7 +702,7 @@ namespace Assist {
                 procSdCaseInsensContains.Add("Rave-x64-Setup");
                 procSdCaseInsensContains.Add("mediacreationtool");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -711,7 +711,7 @@ namespace Assist {
 
 
         private void load_browser_array(bool debugMode) {
-            string subProcedureName = "load_browser_array";
+            string procedureName = "load_browser_array";
 
             try {
                 // Order matters: the first entry found in the title decides the returned index.
@@ -736,7 +736,7 @@ namespace Assist {
                 browser_array.Add(" - Brave");
                 browser_array.Add(" - Avast Secure Browser");
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
@@ -749,7 +749,7 @@ namespace Assist {
             // because it equalled a list entry.
             string returnValue = "";
 
-            string subProcedureName = "foundIn_titleCaseSensitiveShutdown_array";
+            string procedureName = "foundIn_titleCaseSensitiveShutdown_array";
 
             string addInfo_ErrTrap = "none";
 
@@ -760,7 +760,7 @@ namespace Assist {
                     } /* end if */
                 } /* end foreach */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   addInfo_ErrTrap);
             } /* end catch */
@@ -778,7 +778,7 @@ namespace Assist {
             // entry, so "" is returned.
             string returnValue = "";
 
-            string subProcedureName = "foundIn_procSdCaseSensEquals";
+            string procedureName = "foundIn_procSdCaseSensEquals";
 
             string addInfo_ErrTrap = "none";
 
@@ -789,7 +789,7 @@ namespace Assist {
                     } /* end if */
                 } /* end foreach */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   addInfo_ErrTrap);
             } /* end catch */
@@ -804,7 +804,7 @@ namespace Assist {
             // exception is trapped, and "" is returned.
             string returnValue = "";
 
-            string subProcedureName = "foundIn_procSdCaseInsensContains";
+            string procedureName = "foundIn_procSdCaseInsensContains";
 
             string addInfo_ErrTrap = "none";
 
@@ -824,7 +824,7 @@ namespace Assist {
                             } /* end if */
                         } /* end try */ catch (IOException ex) {
                             toTextFile = false;
-                            errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                            errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                               "0", ex.Message, ex.HResult.ToString(),
                               addInfo_ErrTrap);
                         } /* end catch */
@@ -837,7 +837,7 @@ namespace Assist {
                     } /* end if */
                 } /* end foreach */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   addInfo_ErrTrap);
             } /* end catch */
@@ -856,7 +856,7 @@ namespace Assist {
             // matching entry begins. For example, "News - Google Chrome" returns 4.
             int foundIndex = -1;
 
-            string subProcedureName = "foundIn_browser_array";
+            string procedureName = "foundIn_browser_array";
 
             try {
                 int browserBeginningIndex = -1;
@@ -869,7 +869,7 @@ namespace Assist {
                     } /* end if */
                 } /* end foreach */
             } /* end try */ catch (Exception ex) {
-                errorTrappper.errTrap(moduleName, subProcedureName, "subProcedureName",
+                errorTrappper.errTrap(moduleName, procedureName, "subProcedureName",
                   "0", ex.Message, ex.HResult.ToString(),
                   "none");
             } /* end catch */
