@@ -13,9 +13,9 @@ namespace Begin
         public string getLocal_IP_Address()
         {
             string text = "";
-            string subProcedureName = "getLocal_IP_Address";
-            string stepInProcess = "subProcedureName";
-            string trackingInformation = "0";
+            string procedureName = "getLocal_IP_Address";
+            string subProcedureName = "subProcedureName";
+            string errorLine = "0";
 
             try
             {
@@ -41,7 +41,7 @@ namespace Begin
             catch (Exception ex)
             {
                 // Log the exception
-                errorTrappper.errTrap(moduleName, subProcedureName, stepInProcess, trackingInformation, ex.Message, ex.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, ex.Message, ex.HResult.ToString(), "none");
             }
 
             return text;
@@ -83,9 +83,9 @@ namespace Begin
         public string getExternal_IP_Address()
         {
             string text = "";
-            string subProcedureName = "getExternalIp";
-            string stepInProcess = "subProcedureName";
-            string trackingInformation = "0";
+            string procedureName = "getExternalIp";
+            string subProcedureName = "subProcedureName";
+            string errorLine = "0";
 
             try
             {
@@ -105,7 +105,7 @@ namespace Begin
             catch (Exception ex)
             {
                 // Log the exception
-                errorTrappper.errTrap(moduleName, subProcedureName, stepInProcess, trackingInformation, ex.Message, ex.HResult.ToString(), "none");
+                errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, ex.Message, ex.HResult.ToString(), "none");
             }
 
             return text;

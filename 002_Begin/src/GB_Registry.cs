@@ -116,7 +116,7 @@ namespace Begin
 
                 //modify the value to a new value
                 Registry.SetValue(
-                        @subkeyToWriteTo,
+                        subkeyToWriteTo,
                         name,
                         value,
                         RegistryValueKind.String);
@@ -183,7 +183,7 @@ namespace Begin
 
                 //modify the value to a new value
                 Registry.SetValue(
-                        @keyPath,
+                        keyPath,
                         name,
                         value,
                         RegistryValueKind.String);
