@@ -65,11 +65,11 @@ namespace Communicator
 
             InternalConfig ic = new InternalConfig();
 
-            string ex = "moduleName - "+moduleName+" - procedureName - " + procedureName + " - subProcedureName - " + subProcedureName + " - errorLine - " + errorLine + " - errorDescription - " + errorDescription + " - errorNumber - " + errorNumber + " - optionalInfomation - " + optionalInfomation;
+            string error = "moduleName - "+moduleName+" - procedureName - " + procedureName + " - subProcedureName - " + subProcedureName + " - errorLine - " + errorLine + " - errorDescription - " + errorDescription + " - errorNumber - " + errorNumber + " - optionalInfomation - " + optionalInfomation;
 
             // This uses the debugMode field set by setDebugMode, not the show argument. Each call
             // overwrites rememberGenErr, so only the latest error is kept.
-            registry.saveString(debugMode,ic.get_serverMode(), GlobalVariables.workPathDoubleBS, @"HKEY_CURRENT_USER", @"Software\ProtectTID", "rememberGenErr", ex);
+            registry.saveString(debugMode,ic.get_serverMode(), GlobalVariables.workPathDoubleBS, @"HKEY_CURRENT_USER", @"Software\ProtectTID", "rememberGenErr", error);
 
 
         }
