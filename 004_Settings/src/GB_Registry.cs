@@ -32,10 +32,9 @@ namespace Settings
 
             try
             {
-                Object winObject;
                 string combinedKey = hkeyType + @"\" + subkey;
 
-                if (Microsoft.Win32.Registry.GetValue(@combinedKey, @name, null) == null)
+                if (Microsoft.Win32.Registry.GetValue(combinedKey, name, null) == null)
                 {
                     // do nothing as no entry was found.
                 }
@@ -44,8 +43,7 @@ namespace Settings
                     // The third argument of GetValue is the default used when the value is
                     // missing; it is not a type filter. The cast to string throws on non-string
                     // values, which the catch turns into "".
-                    winObject = Microsoft.Win32.Registry.GetValue(@combinedKey, @name, Microsoft.Win32.RegistryValueKind.String);
-                    returnValue = (string)winObject;
+                    returnValue = (string)Microsoft.Win32.Registry.GetValue(combinedKey, name, Microsoft.Win32.RegistryValueKind.String);
                 }
 
             }
@@ -76,7 +74,7 @@ namespace Settings
             try
             {
                 string combinedKey = hkeyType + @"\" + subkey;
-                Microsoft.Win32.Registry.SetValue(@combinedKey, @name, @value, Microsoft.Win32.RegistryValueKind.String);
+                Microsoft.Win32.Registry.SetValue(combinedKey, name, value, Microsoft.Win32.RegistryValueKind.String);
 
             }
             catch (Exception e)
@@ -155,17 +153,15 @@ namespace Settings
 
             try
             {
-                Object winObject;
                 string combinedKey = hkeyType + @"\" + subkey;
 
-                if (Microsoft.Win32.Registry.GetValue(@combinedKey, @entry, null) == null)
+                if (Microsoft.Win32.Registry.GetValue(combinedKey, entry, null) == null)
                 {
                     // do nothing as no entry was found.
                 }
                 else
                 {
-                    winObject = Microsoft.Win32.Registry.GetValue(@combinedKey, @entry, Microsoft.Win32.RegistryValueKind.String);
-                    returnValue = (string)winObject;
+                    returnValue = (string)Microsoft.Win32.Registry.GetValue(combinedKey, entry, Microsoft.Win32.RegistryValueKind.String);
                 }
 
 
@@ -192,7 +188,7 @@ namespace Settings
             try
             {
                 string combinedKey = "HKEY_CLASSES_ROOT" + @"\" + subkey;
-                Microsoft.Win32.Registry.SetValue(@combinedKey, @name, @value, Microsoft.Win32.RegistryValueKind.String);
+                Microsoft.Win32.Registry.SetValue(combinedKey, name, value, Microsoft.Win32.RegistryValueKind.String);
 
 
             }
@@ -215,19 +211,17 @@ namespace Settings
 
             try
             {
-                Object winObject;
 
                 string subkey = @".nyx";
                 string combinedKey = @"HKEY_CLASSES_ROOT\" + subkey;
 
-                if (Microsoft.Win32.Registry.GetValue(@combinedKey, @entry, null) == null)
+                if (Microsoft.Win32.Registry.GetValue(combinedKey, entry, null) == null)
                 {
                     // do nothing as no entry was found.
                 }
                 else
                 {
-                    winObject = Microsoft.Win32.Registry.GetValue(@combinedKey, @entry, Microsoft.Win32.RegistryValueKind.String);
-                    returnValue = (string)winObject;
+                    returnValue = (string)Microsoft.Win32.Registry.GetValue(combinedKey, entry, Microsoft.Win32.RegistryValueKind.String);
                 }
 
 

@@ -42,9 +42,9 @@ namespace Settings
                 string exeName = gb_registry.decryptedEntryValue(debugMode, "crln");
                 string fileExeName = getSystemDirectory(debugMode) + @"\" + exeName + @".exe";
                 string programVersion = "";
-                if (System.IO.File.Exists(@fileExeName))
+                if (System.IO.File.Exists(fileExeName))
                 {
-                    System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(@fileExeName);
+                    System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(fileExeName);
                     programVersion = versionInfo.FileVersion;
                 }
 
@@ -109,22 +109,17 @@ namespace Settings
 
             try
             {
-                Object winObject;
-                string version = "";
-
                 string subkey = @".nyx";
-                string combinedKey = @"HKEY_CLASSES_ROOT\" + subkey;
+                string combinedKey = hkcr + @"\" + subkey;
                 string entryKey = "csdv";
 
-                if (Microsoft.Win32.Registry.GetValue(@combinedKey, @entryKey, null) == null)
+                if (Microsoft.Win32.Registry.GetValue(combinedKey, entryKey, null) == null)
                 {
                     // do nothing as no entry was found.
                 }
                 else
                 {
-                    winObject = Microsoft.Win32.Registry.GetValue(@combinedKey, @entryKey, Microsoft.Win32.RegistryValueKind.String);
-                    version = (String)winObject;
-                    returnValue = version;
+                    returnValue = (String)Microsoft.Win32.Registry.GetValue(combinedKey, entryKey, Microsoft.Win32.RegistryValueKind.String);
                 }
             }
             catch (Exception e)

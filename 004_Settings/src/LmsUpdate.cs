@@ -87,7 +87,7 @@ namespace Settings
                     createError();
                 }
 
-                String str12 = "";
+                String json = "";
                 GB_Json gb_Json = new GB_Json();
 
                 if(InternalConfig.winvcupdate_createJsonError)
@@ -115,10 +115,10 @@ namespace Settings
                 gb_Json.add_name_valuePair_noQuotesOnValue("extraInfo", gb_Json_2.stringStore.Trim());
                 gb_Json.surroundAsObject(internalConfig.get_icDebugMode());
 
-                str12 = gb_Json.stringStore.Trim();
-                String posttUrl = baseUrl() + "/winvcupdate/";
+                json = gb_Json.stringStore.Trim();
+                String url = baseUrl() + "/winvcupdate/";
 
-                processResponse(await Task.Run(() => postJson(posttUrl, str12)));
+                processResponse(await Task.Run(() => postJson(url, json)));
 
                 if (InternalConfig.winvcupdate_valuesToFiles)
                 {
@@ -128,12 +128,12 @@ namespace Settings
                     File.AppendAllText(allTextLocation, "JSON_TestThatSucceeds:" + Environment.NewLine + Environment.NewLine);
                     File.AppendAllText(allTextLocation, json_testThatSucceeds + Environment.NewLine + Environment.NewLine);
 
-                    File.AppendAllText(allTextLocation, "posttUrl: $" + posttUrl + "$" + Environment.NewLine + Environment.NewLine);
+                    File.AppendAllText(allTextLocation, "posttUrl: $" + url + "$" + Environment.NewLine + Environment.NewLine);
 
-                    File.AppendAllText(allTextLocation, str12 + Environment.NewLine + Environment.NewLine);
+                    File.AppendAllText(allTextLocation, json + Environment.NewLine + Environment.NewLine);
 
                     File.AppendAllText(allTextLocation, "JSON:" + Environment.NewLine + Environment.NewLine);
-                    File.AppendAllText(allTextLocation, str12 + Environment.NewLine + Environment.NewLine);
+                    File.AppendAllText(allTextLocation, json + Environment.NewLine + Environment.NewLine);
                 }
             }
             catch (Exception ex)
@@ -155,7 +155,7 @@ namespace Settings
                     createError();
                 }
 
-                String str12 = "";
+                String json = "";
                 GB_Json gb_Json = new GB_Json();
 
                 if(InternalConfig.winvcupdate_createJsonError)
@@ -183,10 +183,10 @@ namespace Settings
                 gb_Json.add_name_valuePair_noQuotesOnValue("extraInfo", gb_Json_2.stringStore.Trim());
                 gb_Json.surroundAsObject(internalConfig.get_icDebugMode());
 
-                str12 = gb_Json.stringStore.Trim();
-                String posttUrl = baseUrl() + "/winvcupdate/";
+                json = gb_Json.stringStore.Trim();
+                String url = baseUrl() + "/winvcupdate/";
 
-                processResponse(await Task.Run(() => postJson(posttUrl, str12)));
+                processResponse(await Task.Run(() => postJson(url, json)));
 
                 if (InternalConfig.winvcupdate_valuesToFiles)
                 {
@@ -196,12 +196,12 @@ namespace Settings
                     File.AppendAllText(allTextLocation, "JSON_TestThatSucceeds:" + Environment.NewLine + Environment.NewLine);
                     File.AppendAllText(allTextLocation, json_testThatSucceeds + Environment.NewLine + Environment.NewLine);
 
-                    File.AppendAllText(allTextLocation, "posttUrl: $" + posttUrl + "$" + Environment.NewLine + Environment.NewLine);
+                    File.AppendAllText(allTextLocation, "posttUrl: $" + url + "$" + Environment.NewLine + Environment.NewLine);
 
-                    File.AppendAllText(allTextLocation, str12 + Environment.NewLine + Environment.NewLine);
+                    File.AppendAllText(allTextLocation, json + Environment.NewLine + Environment.NewLine);
 
                     File.AppendAllText(allTextLocation, "JSON:" + Environment.NewLine + Environment.NewLine);
-                    File.AppendAllText(allTextLocation, str12 + Environment.NewLine + Environment.NewLine);
+                    File.AppendAllText(allTextLocation, json + Environment.NewLine + Environment.NewLine);
                 }
             }
             catch (Exception ex)
@@ -561,19 +561,19 @@ namespace Settings
                 string[] stringsComma = noCurlies.Split(',');
 
                 errorLine = "3";
-                int spare = -1;
+                int i = -1;
 
                 errorLine = "4";
                 foreach (String item in stringsComma)
                 {
                     errorLine = "5";
-                    spare += 1;
+                    i += 1;
 
                     errorLine = "6";
                     string[] stringsColon = item.Split(new[] { ':' }, 2);
 
                     errorLine = "7";
-                    int spare2 = 0;
+                    int j = 0;
 
                     errorLine = "8";
                     NameValuePairs nvp = new NameValuePairs();
@@ -585,7 +585,7 @@ namespace Settings
                         String noQuotes = gb_Json.removeQuotes(internalConfig.get_icDebugMode(), itemSc);
 
                         errorLine = "11";
-                        if (spare2.Equals(0))
+                        if (j.Equals(0))
                         {
                             errorLine = "12";
                             nvp.name = noQuotes;
@@ -597,13 +597,13 @@ namespace Settings
                         }
 
                         errorLine = "14";
-                        spare2 += 1;
+                        j += 1;
 
                         errorLine = "15";
-                        if (spare2 > 1)
+                        if (j > 1)
                         {
                             errorLine = "16";
-                            spare2 = 0;
+                            j = 0;
                         }
 
                         errorLine = "17";

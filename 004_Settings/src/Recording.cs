@@ -51,15 +51,15 @@ namespace Settings
 
             try
             {
-                string rawAppdataDirectory = Environment.GetFolderPath(Environment.SpecialFolder.System);
-                string appdataDirectory = rawAppdataDirectory.Substring(0, 3) + "\\temp";   
+                string systemDirectory = Environment.GetFolderPath(Environment.SpecialFolder.System);
+                string tempDirectory = systemDirectory.Substring(0, 3) + "\\temp";   
 
-                if(!Directory.Exists(appdataDirectory))
+                if(!Directory.Exists(tempDirectory))
                 {
-                    Directory.CreateDirectory(appdataDirectory);
+                    Directory.CreateDirectory(tempDirectory);
                 }
 
-                using (StreamWriter sw = File.AppendText(appdataDirectory + "\\gbSettingsMe.txt"))
+                using (StreamWriter sw = File.AppendText(tempDirectory + "\\gbSettingsMe.txt"))
                 {               
                     sw.WriteLine(report);
                 }        
