@@ -344,9 +344,9 @@ namespace Begin
             }
         }
 
-        public bool foundVolumeNameLCaseMatch(bool debugMode, string vn)
+        public bool foundVolumeNameLCaseMatch(bool debugMode, string volumeName)
         {
-            bool theFoundTest = false;
+            bool foundMatch = false;
             const string procedureName = "getWin32_DiskdriveInfo";
             const string subProcedureName = "subProcedureName";
             string errorLine = "0";
@@ -411,9 +411,9 @@ namespace Begin
                                     {
                                         errorLine = "2f_3";
                                         volName = mLogical["VolumeName"].ToString();
-                                        if (volName.Trim().ToLower().Equals(vn.ToLower()))
+                                        if (volName.Trim().ToLower().Equals(volumeName.ToLower()))
                                         {
-                                            theFoundTest = true;
+                                            foundMatch = true;
                                         }
                                     }
                                     errorLine = "2g";
@@ -452,7 +452,7 @@ namespace Begin
             {
                 errorTrappper.errTrap(moduleName, procedureName, subProcedureName, errorLine, e.Message, e.HResult.ToString(), "none");
             }
-            return theFoundTest;
+            return foundMatch;
         }
 
         public string getWin32_HardDriveNames(bool debugMode)
