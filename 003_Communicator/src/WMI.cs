@@ -20,7 +20,6 @@ namespace Communicator
 
             try
             {
-                string diskID = string.Empty;
                 ManagementScope scope = new ManagementScope("\\\\" + Environment.MachineName + "\\root\\cimv2");
                 scope.Connect();
                 ManagementObject wmiClass = new ManagementObject(scope, new ManagementPath("Win32_BaseBoard.Tag=\"Base Board\""), new ObjectGetOptions());
@@ -54,8 +53,6 @@ namespace Communicator
 
                 try
                 {
-                    string diskID = string.Empty;
-
                     ManagementScope scope = new ManagementScope("\\\\" + Environment.MachineName + "\\root\\cimv2");
                     scope.Connect();
                     ManagementObject wmiClass = new ManagementObject(scope, new ManagementPath("Win32_BaseBoard.Tag=\"Base Board\""), new ObjectGetOptions());

@@ -121,7 +121,7 @@ namespace Settings
                 Char[] wordArray = toDecrypt.ToCharArray();
                 foreach (char oneChr in wordArray)
                 {
-                    int numVal = (int)Microsoft.VisualBasic.Strings.Asc(oneChr);
+                    int numVal = Microsoft.VisualBasic.Strings.Asc(oneChr);
                     numVal += 1;
                     if (numVal == 256)
                     {
@@ -281,7 +281,7 @@ namespace Settings
                 Char[] wordArray = toDecrypt.ToCharArray();
                 foreach (char oneChr in wordArray)
                 {
-                    int numVal = (int)Microsoft.VisualBasic.Strings.Asc(oneChr);
+                    int numVal = Microsoft.VisualBasic.Strings.Asc(oneChr);
                     numVal -= 1;
                     if (numVal == -1)
                     {

@@ -49,13 +49,13 @@ namespace Settings
                         {
                             Type typedDrives = drivesObject.GetType();
 
-                            System.Collections.IEnumerator eenum = (System.Collections.IEnumerator)typedDrives.InvokeMember("GetEnumerator", BindingFlags.IgnoreCase | BindingFlags.InvokeMethod, null, drivesObject, null);
+                            System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)typedDrives.InvokeMember("GetEnumerator", BindingFlags.IgnoreCase | BindingFlags.InvokeMethod, null, drivesObject, null);
 
                             int value = (int)typedDrives.InvokeMember("Count", BindingFlags.GetProperty, null, drivesObject, null);
 
-                            while (eenum.MoveNext())
+                            while (enumerator.MoveNext())
                             {
-                                object itemObject = eenum.Current;
+                                object itemObject = enumerator.Current;
 
                                 Type typedDrive = itemObject.GetType();
 

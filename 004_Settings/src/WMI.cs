@@ -19,8 +19,6 @@ namespace Settings
 
             try
             {
-                String serial = string.Empty;
-
                 // Create management scope to connect
 
                 ManagementScope msc = new ManagementScope("\\\\" + Environment.MachineName + "\\root\\cimv2");
@@ -69,8 +67,6 @@ namespace Settings
 
                 try
                 {
-                    String serial = string.Empty;
-
                     // Create management scope to connect
 
                     ManagementScope msc = new ManagementScope("\\\\" + Environment.MachineName + "\\root\\cimv2");
